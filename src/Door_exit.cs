@@ -1,0 +1,67 @@
+using UnityEngine;
+
+/// <summary>
+/// When E is pressed inside the trigger, moves the player to a spawn point, then loads myLevel.
+/// </summary>
+[System.Serializable]
+public class Door_exit : MonoBehaviour {
+	public bool InFrontOfTheDoor;
+	public GameObject MyPlayer;
+	public int N;
+	private bool drawGUI;
+	private bool drawGUIloading;
+	public Texture loadscreen;
+	public string myLevel;
+	public GUIStyle style;
+	public Door_exit() {
+		N = 1;
+	}
+
+	public virtual void Start () {
+		MyPlayer = GameObject.FindWithTag("Player");
+	}
+
+	public virtual void Update () {
+		bool P = true;
+		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor == P) {
+			// N=12 looks up "Spawn_Point_012". With no match, the player is set to the origin
+			// before the load.
+			if (GameObject.Find(("Spawn_Point_0" + N))) {
+				MyPlayer.transform.position = GameObject.Find(("Spawn_Point_0" + N)).transform.position;
+			}
+			else {
+				MyPlayer.transform.position = new Vector3((float)0, (float)0, (float)0);
+			}
+			// The overlay flag is set before the load call so that OnGUI can cover the screen.
+			drawGUIloading = true;
+			Application.LoadLevel(myLevel);
+		}
+	}
+
+	public virtual void OnTriggerEnter ( Collider theCollider) {
+		if (theCollider.tag == ("Player")) {
+			InFrontOfTheDoor = true;
+			drawGUI = true;
+		}
+	}
+
+	public virtual void OnTriggerExit ( Collider theCollider) {
+		if (theCollider.tag == ("Player")) {
+			InFrontOfTheDoor = false;
+			drawGUI = false;
+		}
+	}
+
+	public virtual void OnGUI () {
+		bool W = true;
+		if (drawGUI == W) {
+			GUI.Label(new Rect((float)(Screen.width / 2.3f), (float)(Screen.height / 2.2f), (float)1024, (float)768), "[E] Exit", style);
+		}
+		if (drawGUIloading == W) {
+			GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), loadscreen);
+		}
+	}
+	
+	public virtual void Main () {
+	}
+}

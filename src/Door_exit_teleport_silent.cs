@@ -1,0 +1,58 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves the player within the scene on E, with no sound and no scene load.
+/// </summary>
+[System.Serializable]
+public class Door_exit_teleport_silent : MonoBehaviour {
+	public bool InFrontOfTheDoor;
+	public GameObject MyPlayer;
+	public int N;
+	private bool drawGUI;
+	public GUIStyle style;
+	public Door_exit_teleport_silent() {
+		N = 1;
+	}
+
+	public virtual void Start () {
+		MyPlayer = GameObject.FindWithTag("Player");
+	}
+
+	public virtual void Update () {
+		bool W = true;
+		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor == W) {
+			// The spawn name is "Spawn_Point_0" plus N. If it is not found, the player is placed
+			// at the origin.
+			if (GameObject.Find(("Spawn_Point_0" + N))) {
+				MyPlayer.transform.position = GameObject.Find(("Spawn_Point_0" + N)).transform.position;
+			}
+			else {
+				MyPlayer.transform.position = new Vector3((float)0, (float)0, (float)0);
+			}
+		}
+	}
+
+	public virtual void OnTriggerEnter ( Collider theCollider) {
+		if (theCollider.tag == ("Player")) {
+			InFrontOfTheDoor = true;
+			drawGUI = true;
+		}
+	}
+
+	public virtual void OnTriggerExit ( Collider theCollider) {
+		if (theCollider.tag == ("Player")) {
+			InFrontOfTheDoor = false;
+			drawGUI = false;
+		}
+	}
+
+	public virtual void OnGUI () {
+		bool U = true;
+		if (drawGUI == U) {
+			GUI.Label(new Rect((float)(Screen.width / 2.3f), (float)(Screen.height / 2.2f), (float)1024, (float)768), "[E] Exit", style);
+		}
+	}
+	
+	public virtual void Main () {
+	}
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// Draws riddle fullscreen while the player stays inside the trigger.
+/// </summary>
+[System.Serializable]
+public class GUIAppear : MonoBehaviour {
+	private bool guiShow;
+	public Texture riddle;
+	public GUIAppear() {
+	}
+
+	/// <summary>
+	/// Stay sets the flag again on every physics step while the player remains inside.
+	/// </summary>
+	public virtual void OnTriggerStay ( Collider Col) {
+		if (Col.tag == ("Player")) {
+			guiShow = true;
+		}
+	}
+
+	public virtual void OnTriggerExit ( Collider Col) {
+		if (Col.tag == ("Player")) {
+			guiShow = false;
+		}
+	}
+
+	public virtual void OnGUI () {
+		bool P = true;
+		if (guiShow == P) {
+			GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), riddle);
+		}
+	}
+	
+	public virtual void Main () {
+	}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+using System.Collections;
+
+
+[System.Serializable]
+public class GeneEsp : MonoBehaviour {
+
+		public GameObject Objetivo;
+		Quaternion rot=Quaternion.identity;
+		bool g;
+
+		public virtual void Start () {
+
+		}
+
+		/// <summary>
+		/// A new coroutine starts every frame, but the g flag lets only one spawn through per 0.1
+		/// seconds.
+		/// </summary>
+		public virtual void Update () {
+		
+			StartCoroutine (Gen ());
+		}
+
+		public virtual IEnumerator Gen () {
+			
+			if (g == false) {
+				g=true;
+				GameObject objeto4 = (GameObject)Instantiate (Objetivo, this.gameObject.transform.position, rot);
+				yield return new WaitForSeconds (.1f);
+				g = false;
+			}
+		}
+	}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no state, and both of its methods are empty.
+/// </summary>
+[System.Serializable]
+public class Interac : MonoBehaviour {
+	public Interac() {
+	}
+
+	public virtual void Start () {
+	}
+	
+	public virtual void Main () {
+	}
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class NET : MonoBehaviour {
+
+	public WWW www;
+	public GameObject FTPList;
+
+	public NET() {
+	}
+
+	/// <summary>
+	/// FTPList is shown only after the request finishes, whether it succeeded or failed.
+	/// </summary>
+	public virtual IEnumerator Start () {
+		www = new WWW("http://www.gamestudio.example/");
+		yield return www;
+		FTPList.SetActive (true);
+	}
+
+	public virtual void Update () {
+	}
+	
+	public virtual void Main () {
+	}
+}

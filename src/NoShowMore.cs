@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no state, and all of its methods are empty.
+/// </summary>
+[System.Serializable]
+public class NoShowMore : MonoBehaviour {
+
+	public NoShowMore() {
+	}
+
+	public virtual void Start () {
+	}
+
+	public virtual void Update () {
+	}
+	
+	public virtual void Main () {
+	}
+}

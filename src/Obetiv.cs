@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class Obetiv : MonoBehaviour {
+public Obetiv (){}
+	public virtual void Start () {
+	}
+	
+	public virtual void Update () {
+		((Text) GetComponent(typeof(Text))).text = string.Empty + INICIO.ObjetivoEnemigos;
+		print(INICIO.ObjetivoEnemigos);
+	}
+}

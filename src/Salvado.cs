@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Salvado : MonoBehaviour {
+
+public GameObject Save;
+
+	void Start () {
+	}
+	
+	void Update () {
+		
+		//NOTAS ZONA SALVADO
+		bool Confirma = true;
+	    // Marker is visible exactly while INIs.Nuevo is true.
+	    if (INIs.Nuevo == Confirma)
+            Save.SetActive(true);
+		else Save.SetActive(false);	
+
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ea : MonoBehaviour
+{
+    public ea()
+    {
+
+    }
+
+    public void RND()
+    {
+        // Integer Range excludes its maximum, so scores run from 0 to 1221.
+        INI.Puntos = UnityEngine.Random.Range(0, 1222);
+        INI.SalvarRank = true;
+    }
+
+    public void Update()
+    {
+
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+[System.Serializable]
+public class ranload2:MonoBehaviour
+{
+	public virtual void Rank()
+	{
+		// Loads the ranking scene "1".
+		Application.LoadLevel("1");
+	}
+	public virtual void Main()
+	{
+	}
+}
