@@ -17,12 +17,12 @@ public class Ciudadela : MonoBehaviour {
         // "TC (1)" at level 0, indexes Spr[CENTROCIUDAD] directly.
         if (gameObject.name == "TC (1)" && INICIO.CENTROCIUDAD > 0)
         {
-            gameObject.GetComponent<SpriteRenderer>().sprite = Spr[INICIO.CENTROCIUDAD - 1];
+            gameObject.GetComponent<SpriteRenderer>().sprite = Spr[(int)INICIO.CENTROCIUDAD - 1];
 
         }
         else
         {
-            gameObject.GetComponent<SpriteRenderer>().sprite = Spr[INICIO.CENTROCIUDAD];
+            gameObject.GetComponent<SpriteRenderer>().sprite = Spr[(int)INICIO.CENTROCIUDAD];
 
         }
 

@@ -373,6 +373,18 @@ public GameObject MejorasCentroCiudad,MejorasUnidades,MejorasCuarteles,MejorasAs
 
 public static int DenominacionPlayer;
 
+//::::::::Lista de jugadores (ListarJugadores)
+public static int tienda;
+public static Vector3 positio;
+public static Vector3 positions;
+public static int Limitador;
+public static int Limit;
+public static int[] Puntaje;
+public static int[] Punto;
+public static float escala;
+public static Vector3[] Posi;
+//:::::::::::::::::::::::::
+
 private int INI = 0;
 
 public int FIN;//cantidad de imagenes
