@@ -418,6 +418,13 @@ ArquerosT = Arqueros; Mago1T = Mago1; Mago2T = Mago2; GuerrerosT = Guerreros; Pi
 CaballeroT = Caballero; Caballero2T = Caballero2; CatapultaT = Catapulta; CannonT = Cannon;
 }
 
+//Vuelve a analizar tras cada generacion (Reset), cada nuevo jugador (AnalisisPlay) y la mision cumplida (MisOk)
+void Update(){
+if(Reset == true && g == false){Analisis();}
+if(AnalisisPlay == true && gg == false){AnalisisPlayers();}
+if(MisOk == true){MisOk = false; StartCoroutine(Miss());}
+}
+
 public virtual void Analisis(){ //Ejecuta cuando lo llaman
 	bool x;	
 	//Análisis

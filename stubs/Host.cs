@@ -261,7 +261,7 @@ namespace UnityEngine
                 {
                     // Unity copies what it serializes: public fields, and the fields of its own components.
                     bool ours = t.Assembly == typeof(Host).Assembly;
-                    if (f.IsNotSerialized || !(f.IsPublic || ours)) continue;
+                    if (f.Attributes.HasFlag(FieldAttributes.NotSerialized) || !(f.IsPublic || ours)) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }
         }
