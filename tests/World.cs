@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -21,13 +23,14 @@ public abstract class World : IDisposable
         Host.Seed(7);
         Directory.CreateDirectory(dataPath);
         Host.DataPath = dataPath;
-        foreach (var type in typeof(INICIO).Assembly.GetTypes())
-        {
-            foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            type.TypeInitializer?.Invoke(null, null);
-        }
+        foreach (var (field, value) in initial) field.SetValue(null, value is Array a ? a.Clone() : value);
     }
+
+    /// <summary>The game's static fields as its types first set them, taken before any test runs.</summary>
+    static readonly List<(FieldInfo, object)> initial = typeof(INICIO).Assembly.GetTypes()
+        .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        .Where(f => !f.IsLiteral && !f.IsInitOnly && !f.DeclaringType.ContainsGenericParameters)
+        .Select(f => (f, f.GetValue(null) is Array a ? a.Clone() : f.GetValue(null))).ToList();
 
     public void Dispose()
     {
