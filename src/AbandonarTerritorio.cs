@@ -57,6 +57,8 @@ public class AbandonarTerritorio : MonoBehaviour {
 		INICIO.Arrow = 0;
 		INICIO.Shield= 0;
 		INICIO.Magic = 0;
+		INICIO.Balistica = 0;
+		INICIO.TOWER = 0;
 		INICIO.Arqueros = 0;
 		INICIO.Mago1 = 0;
 		INICIO.Mago2 = 0;

@@ -750,9 +750,7 @@ public class DesactivaCompra : MonoBehaviour
             {
                 INICIO.Puntos++;
                 INICIO.Caballero++;
-                // CaballeroT is assigned from the new Caballero count rather than incremented. For
-                // example, Caballero 3 becomes 4, and CaballeroT then becomes 5.
-                INICIO.CaballeroT = INICIO.Caballero + 1;
+                INICIO.CaballeroT++;
                 INICIO.Baya -= 30;
                 INICIO.Iron -= 70;
             }
@@ -1216,11 +1214,12 @@ public class DesactivaCompra : MonoBehaviour
     }
 
     /// <summary>
-    /// Buys storage space with the same amount a of both wood and iron. The amount a is not
-    /// assigned in this class.
+    /// Buys storage space with the same amount a of both wood and iron: the price Barraca shows,
+    /// AlmacenGeneral / 3.
     /// </summary>
     public virtual void ComporaEspacioAlmacen()
     {
+        a = INICIO.AlmacenGeneral / 3;
         if (INICIO.Wood >= a && INICIO.Iron >= a)
         {
             INICIO.Puntos += 23;
@@ -1334,8 +1333,8 @@ public class DesactivaCompra : MonoBehaviour
             if (INICIO.Gold >= 250 && INICIO.Baya >= 90)
             {
                 INICIO.Puntos++;
-                INICIO.Gold -= 40;
-                INICIO.Baya -= 150;
+                INICIO.Gold -= 250;
+                INICIO.Baya -= 90;
                 INICIO.Wizar = true;
             }
             else
@@ -1386,7 +1385,7 @@ public class DesactivaCompra : MonoBehaviour
             {
                 INICIO.Puntos++;
                 INICIO.Wood -= 15;
-                INICIO.Baya -= 15;
+                INICIO.Baya -= 25;
                 INICIO.Minero++;
             }
             else
