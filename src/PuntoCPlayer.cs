@@ -27,9 +27,9 @@ public class PuntoCPlayer:MonoBehaviour
 	public virtual void Update()
 	{
 		bool b = true;
-		if(object.Equals(INI.SalvarName, true)) 
+		if(object.Equals(INI.SalvarRank, true)) 
 		{
-			INI.SalvarName = false;
+			INI.SalvarRank = false;
 			Save();
 		}
 		if(INI.CargarName == b)

@@ -12,7 +12,7 @@ public class ea : MonoBehaviour
     public void RND()
     {
         // Integer Range excludes its maximum, so scores run from 0 to 1221.
-        INI.Puntos = UnityEngine.Random.Range(0, 1222);
+        INICIO.Puntos = UnityEngine.Random.Range(0, 1222);
         INI.SalvarRank = true;
     }
 

@@ -7,6 +7,8 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine.AI;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Game.Tests")]
+
 namespace UnityEngine
 {
     public static class Host
