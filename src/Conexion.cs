@@ -27,6 +27,8 @@ public class Conexion : MonoBehaviour
 
     public bool spe;
 
+    public string Direccion = "http://www.studio.example/";
+
     // Use this for initialization
     IEnumerator Start()
     {
@@ -118,7 +120,7 @@ public class Conexion : MonoBehaviour
         {
             // The request runs on the main thread, so the frame waits until it finishes or throws.
             using (var client = new WebClient())
-            using (var stream = client.OpenRead("http://www.studio.example/"))
+            using (var stream = client.OpenRead(Direccion))
             {
 
 

@@ -6,6 +6,7 @@ public class NET : MonoBehaviour {
 
 	public WWW www;
 	public GameObject FTPList;
+	public string Direccion = "http://www.gamestudio.example/";
 
 	public NET() {
 	}
@@ -14,7 +15,7 @@ public class NET : MonoBehaviour {
 	/// FTPList is shown only after the request finishes, whether it succeeded or failed.
 	/// </summary>
 	public virtual IEnumerator Start () {
-		www = new WWW("http://www.gamestudio.example/");
+		www = new WWW(Direccion);
 		yield return www;
 		FTPList.SetActive (true);
 	}

@@ -124,4 +124,20 @@ public class RankingTests : World
         Assert.True(rows[1].gameObject.GetComponent<Animator>().enabled);
         Assert.False(rows[0].gameObject.GetComponent<Animator>().enabled);
     }
+
+    [Fact]
+    public void ListarJugadoresListsTheScoresUpToCirilla()
+    {
+        (INICIO.Limit, INICIO.Puntaje, INICIO.Punto, INICIO.escala) = (3, new[] { 5, 7, 9 }, new int[3], 1.4f);
+        INICIO.Posi = new[] { new Vector3(1, 2, 3), new Vector3(4, 5, 6), new Vector3(7, 8, 9) };
+        PlayerPrefs.SetInt("Cirilla", 8);
+        var list = Make("Lista").AddComponent<ListarJugadores>();
+        list.Updating = Host.Prefab(Make("Entrada"));
+        Host.Run(0.4f);
+        Assert.Equal(2, PlayerPrefs.GetInt("Cantidad"));
+        Assert.Equal((5, 7), (PlayerPrefs.GetInt("punt[0]"), PlayerPrefs.GetInt("punt[1]")));
+        Assert.Equal(("4", 2), (Host.Prefs["posi[1].x"], PlayerPrefs.GetInt("Punto[1]")));
+        Assert.False(Host.Prefs.ContainsKey("punt[2]"));
+        Assert.Equal(1f, GameObject.Find("Entrada(Clone)").transform.localScale.x, 3);
+    }
 }
