@@ -103,7 +103,7 @@ public class AldeanoBeta : MonoBehaviour {
 		} else {		
 			if (name == "Aldeano Recolector(Clone)" && INICIO.ALMACEN == 0) {							
 				ObjTemp = null;			
-				INICIO.SelecUnity2 = false;
+				INICIO.SelecUnity3 = false;
 				Anix.SetInteger ("Estados", 0);
 				Corre = false;
 				VelNul = 0;	
@@ -435,7 +435,7 @@ public class AldeanoBeta : MonoBehaviour {
 		}	
 		
 		/////RECURSOS//////
-		if (c.tag == "Bush" && ObjTemp != null) {
+		if (c.tag == "Bayas" && ObjTemp != null) {
 			if (gameObject.tag == "Target" && Selec == false) {				
 				if (AldeanoRecolector == oi) {
 					ObjTemp = c.gameObject;	

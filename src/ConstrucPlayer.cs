@@ -156,7 +156,7 @@ public class ConstrucPlayer : MonoBehaviour {
             }
 
 
-            if (other.name == "ARMABolaEXP" && this.gameObject.name != "Player Catapult(Clone)")
+            if (other.name == "ARMABolaEXP(Clone)" && this.gameObject.name != "Player Catapult(Clone)")
             {
 
                 Energia -= 10;

@@ -228,7 +228,7 @@ public class EnemigoBeta : MonoBehaviour
     public virtual void OnTriggerEnter(Collider c)
     {
         bool flag = true;
-        if (c.tag == "Targert" && (UnityEngine.Object)this.ObjTemp != (UnityEngine.Object)null && this.gameObject.tag == "Finish" && !Selec)
+        if (c.tag == "Target" && (UnityEngine.Object)this.ObjTemp != (UnityEngine.Object)null && this.gameObject.tag == "Finish" && !Selec)
             this.ObjTemp = c.gameObject;
         // The first Target contact takes over the chase target. Contacto is never cleared, so this
         // happens only once per unit.

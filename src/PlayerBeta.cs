@@ -65,14 +65,6 @@ public class PlayerBeta : MonoBehaviour
 		
 		agent = this.GetComponent<NavMeshAgent> ();
 		
-		if(this.gameObject.name == "TowerW1(Clone)" || this.gameObject.name == "TowerW2(Clone)" || this.gameObject.name == "TowerW3(Clone)")
-		{
-			// For the three tower names this multiplier runs here and again after the wait, so the
-			// bonus is applied twice. With TOWER = 1 and Energia 5, it gives 10 here and 20 after
-			// the wait.
-			Energia = Energia * (INICIO.TOWER+1);
-		}
-
 		EnergiaTemp = Energia;
 		
 		if(BarraTodo != null){BarraTodo.SetActive(false);}
@@ -88,6 +80,7 @@ public class PlayerBeta : MonoBehaviour
 		
 		INICIO.ObjetivoTemporal = null;
 		
+		// The three tower names get the bonus once: with TOWER = 1 and Energia 5, it gives 10.
 		if(this.gameObject.name == "TowerW1(Clone)" || this.gameObject.name == "TowerW2(Clone)" || this.gameObject.name == "TowerW3(Clone)")
 		{
 			Energia = Energia * (INICIO.TOWER+1);
@@ -433,12 +426,10 @@ public class PlayerBeta : MonoBehaviour
 		if((c.name == "ARMAEne2")||(c.name == "ARMAEne")||(c.name == "ARMAEneBola")||(c.name == "ARMABolaEXP(Clone)"))
 		{
 			
-			// Explosive balls take an extra 5 + NIVEL/15 damage, once or twice depending on
-			// Shield. Catapults are exempt. NIVEL/15 is integer division, so NIVEL 30 adds 2.
+			// Explosive balls take an extra 5 + NIVEL/15 damage, Shield added back when the hit would
+			// drop Energia below zero. Catapults are exempt. NIVEL/15 is integer division, so NIVEL 30 adds 2.
 			if((c.name == "ARMABolaEXP(Clone)")&&(this.gameObject.name != "Player Catapult(Clone)"))
 			{
-				Energia = Energia - (5+INICIO.NIVEL/15)+INICIO.Shield;
-				
 				if(Energia - (5-INICIO.Shield) >= 0)
 				{
 					Energia = Energia - (5+INICIO.NIVEL/15);
@@ -479,10 +470,6 @@ public class PlayerBeta : MonoBehaviour
 			{
 				
 				GameObject insta = Instantiate(EXPLO,this.gameObject.transform.position, rot) as GameObject;
-				// Play1 is decremented here for every non-tower unit, and again inside the
-				// matching type block below.
-				if(Torre == false){INICIO.Play1--;}
-				
 				if(this.gameObject.name == "TowerW1(Clone)"){INICIO.TORRE1 = 0;}
 				if(this.gameObject.name == "TowerW2(Clone)"){INICIO.TORRE2 = 0;}
 				if(this.gameObject.name == "TowerW3(Clone)"){INICIO.TORRE3 = 0;}

@@ -141,4 +141,88 @@ public class MissionTests : World
         Assert.Equal("Ciudad", Application.loadedLevelName);
         Assert.True(File.Exists(Path.Combine(dataPath, "Potk9", "Potk9.sys")));
     }
+
+    // ---- the damage and death rules the fights rest on ----
+
+    GameObject Deploy(string button, string name)
+    {
+        Host.RegisterScene("Ciudad", Ciudad.Build);
+        Host.Load("Ciudad");
+        Host.Run(0.3f);
+        Host.Click("Unidades", button);
+        Host.Run(0.2f);
+        return GameObject.Find(name);
+    }
+
+    [Fact]
+    public void AnExplosiveBallLowersAShieldedUnitAndAKilledArcherLeavesNoCount()
+    {
+        (INICIO.Arqueros, INICIO.Shield) = (2, 12);
+        var archer = Deploy("aArquero", "Player Archer(Clone)").GetComponent<PlayerBeta>();
+        archer.Energia = 20;
+        Hit("ARMABolaEXP(Clone)", archer.gameObject);
+        Assert.Equal(14, archer.Energia);
+
+        INICIO.Shield = 0;
+        archer.Energia = 1;
+        Assert.Equal(1, INICIO.Play1);
+        Hit("ARMAEne", archer.gameObject);
+        Assert.True(archer == null);
+        Assert.Equal(0, INICIO.Play1);
+    }
+
+    [Fact]
+    public void ATowerGetsItsBonusOnce()
+    {
+        INICIO.TOWER = 1;
+        var tower = Make("TowerW1");
+        tower.AddComponent<Animator>();
+        tower.AddComponent<PlayerBeta>().Torre = true;
+        var copy = Object.Instantiate(Host.Prefab(tower), default, Quaternion.identity).GetComponent<PlayerBeta>();
+        Host.Run(0.1f);
+        Assert.Equal(10, copy.Energia);
+    }
+
+    [Fact]
+    public void AGathererLeavesTheWoodModeAloneAndTakesTheBerryBushItTouches()
+    {
+        INICIO.Recolector = 1;
+        var gatherer = Deploy("aRecolector", "Aldeano Recolector(Clone)");
+        INICIO.SelecUnity2 = true;
+        Host.Frame();
+        Assert.True(INICIO.SelecUnity2);
+
+        INICIO.ALMACEN = 1;
+        Host.Frame();
+        var bush = At(Make("Arbusto", tag: "Bayas"), gatherer.transform.position.x, gatherer.transform.position.y, gatherer.transform.position.z);
+        bush.AddComponent<BoxCollider>();
+        Host.Run(0.1f);
+        Assert.Equal(bush.transform.position, gatherer.GetComponent<NavMeshAgent>().destination);
+    }
+
+    [Fact]
+    public void AnExplosiveBallTakesElevenFromABuilding()
+    {
+        Deploy("aArquero", "none");
+        var centre = GameObject.Find("CargaPlayers").GetComponent<ConstrucPlayer>();
+        float before = centre.Energia;
+        Hit("ARMABolaEXP(Clone)", centre.gameObject);
+        Assert.Equal(before - 11, centre.Energia);
+    }
+
+    [Fact]
+    public void AnEnemyTouchedByASecondUnitTakesItAsTarget()
+    {
+        Deploy("aArquero", "none");
+        var enemy = Object.Instantiate(EnemyPrefab(), new Vector3(100, 0, 100), Quaternion.identity);
+        Host.Run(0.1f);
+        var first = At(Make("Primero", tag: "Target"), 100, 0, 101);
+        first.AddComponent<BoxCollider>();
+        Host.Frame();
+        first.transform.position = new Vector3(130, 0, 100);
+        var second = At(Make("Segundo", tag: "Target"), 100, 0, 99);
+        second.AddComponent<BoxCollider>();
+        Host.Run(0.1f);
+        Assert.Equal(second.transform.position, enemy.GetComponent<NavMeshAgent>().destination);
+    }
 }
