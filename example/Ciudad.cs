@@ -60,7 +60,7 @@ public static class Ciudad
 
     static GameObject Unit(string name, GameObject explosion)
     {
-        var u = Box(Make(name, tag: "Player"), 2);
+        var u = Box(Make(name, tag: "Player", active: false), 2);
         u.AddComponent<NavMeshAgent>();
         u.AddComponent<Animator>();
         var all = Bar(u, out var barra);
@@ -93,13 +93,22 @@ public static class Ciudad
         return n;
     }
 
+    static GameObject Camera(string name)
+    {
+        var cam = Make(name);
+        cam.transform.position = new Vector3(0, 100, 0);
+        cam.transform.rotation = new Quaternion(0.70710678f, 0, 0, 0.70710678f);
+        cam.AddComponent<Camera>();
+        return cam;
+    }
+
     public static void Build()
     {
         var explosion = Explosion();
         var stump = Host.Prefab(Make("Tocon"));
 
         // the town centre, where units appear and return
-        var carga = Box(Make("CargaPlayers"), 6);
+        var carga = Box(Make("CargaPlayers"), 12);
         var centre = carga.AddComponent<ConstrucPlayer>();
         centre.BarraTodo = Bar(carga, out centre.Barra);
         centre.EXPLO = explosion;
@@ -130,15 +139,11 @@ public static class Ciudad
         var shop = Make("Tienda").AddComponent<DesactivaCompra>();
         (shop.NoMoney, shop.NoPopul) = (Make("NoMoney", shop.gameObject, false), Make("NoPopul", shop.gameObject, false));
 
-        // the unit buttons and the camera that taps go through: it looks down on the map
+        // the unit buttons and the camera that taps go through: both look down on the map
         var prefabs = Units.Select(n => Unit(n, explosion)).ToArray();
-        var unidades = Make("Unidades").AddComponent<ToquGene>();
+        var unidades = Camera("Unidades").AddComponent<ToquGene>();
         unidades.Objetivo = prefabs;
-        var cam = Make("Camara");
-        cam.transform.position = new Vector3(0, 100, 0);
-        cam.transform.rotation = new Quaternion(0.70710678f, 0, 0, 0.70710678f);
-        cam.AddComponent<Camera>();
-        var toque = cam.AddComponent<Toque>();
+        var toque = Camera("Camara").AddComponent<Toque>();
         (toque.Objetivo, toque.NoToca, toque.CENTROS) = (prefabs, Make("NoToca"), Make("CENTROS", active: false));
         Make("CamINICIO");
 

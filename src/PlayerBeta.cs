@@ -323,6 +323,7 @@ public class PlayerBeta : MonoBehaviour
 							VelNul = 1;
 							if(agent != null) agent.enabled = true;
 						}
+						else {VelNul = 0;}
 					}
 				
 					// Cannon and Catapulta stop at 20 whatever their Distancia, and they never get
