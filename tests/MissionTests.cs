@@ -142,6 +142,19 @@ public class MissionTests : World
         Assert.True(File.Exists(Path.Combine(dataPath, "Potk9", "Potk9.sys")));
     }
 
+    [Fact]
+    public void LeavingTheCityCountsAFailureBanksTheUnitsAndReloads()
+    {
+        INICIO.Arqueros = 1;
+        var archer = Deploy("aArquero", "Player Archer(Clone)");
+        (INICIO.Abandonos2, INICIO.CENTROCIUDAD) = (5, 2);
+        Host.Click("INICIO", "Ciudad");
+        Assert.Equal((1, 0, 1f, 0), (INICIO.Arqueros, INICIO.Abandonos2, INICIO.CENTROCIUDAD, INICIO.Play1));
+        Host.Run(1);
+        Assert.True(archer == null);
+        Assert.Equal("Ciudad", Application.loadedLevelName);
+    }
+
     // ---- the damage and death rules the fights rest on ----
 
     GameObject Deploy(string button, string name)

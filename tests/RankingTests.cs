@@ -50,11 +50,15 @@ public class RankingTests : World
     {
         (INICIO.MiPlayerON, INICIO.Puntos, INICIO.FLAG) = ("Ana", 40, 3);
         string file = Path.Combine(dataPath, "Pmaore1", "{Ana@40$3}");
+        var user = Make("Usuario");
+        user.AddComponent<TextMesh>();
+        user.AddComponent<GetUser>();
         var score = Make("Score").AddComponent<PuntoCPlayer>();
         score.UPloader2 = Make("UPloader2", active: false);
         Host.Run(0.2f);
         Assert.True(File.Exists(file));
         Assert.True(score.UPloader2.activeSelf);
+        Assert.Equal("{Ana@40$3}", user.GetComponent<TextMesh>().text);
 
         File.Delete(file);
         Make("Rank").AddComponent<SalvaRank>();
