@@ -8,7 +8,6 @@ namespace UnityEngine
 {
     public class Collider : Component
     {
-        public bool enabled = true;
         public Rigidbody attachedRigidbody => GetComponent<Rigidbody>();
         internal virtual Vector3 Center => default;
         internal virtual Vector3 Size => new Vector3(1, 1, 1);

@@ -40,7 +40,6 @@ namespace UnityEngine
         public static readonly List<string> Printed = new List<string>();
         public static bool QuitRequested;
         public static bool Quiet;
-        public static int FrameCount => frame;
 
         /// <summary>Registers the builder that makes a scene's objects when the scene named is loaded.</summary>
         public static void RegisterScene(string name, Action builder) => builders[name] = builder;
@@ -335,7 +334,7 @@ namespace UnityEngine
 
         // ---- physics, plainly: trigger overlaps of world boxes, and rays against them ----
         static List<Collider> Colliders() => scene.Where(g => g.activeInHierarchy)
-            .SelectMany(g => g.components).OfType<Collider>().Where(c => c.enabled).ToList();
+            .SelectMany(g => g.components).OfType<Collider>().ToList();
 
         static void Triggers()
         {

@@ -7,8 +7,7 @@ public class BuildingTests : World
     [Fact]
     public void TowersTakeTheFirstFreeMarkerAndBuildingsAppearOnceBuilt()
     {
-        Host.RegisterScene("Ciudad", Ciudad.Build);
-        Host.Load("Ciudad");
+        LoadCity();
         var tower = Host.Prefab(Make("Torre"));
         var store = Host.Prefab(Make("Almacen"));
         for (int i = 1; i <= 4; i++) At(Make($"Tower ({i})"), 10 * i, 0, 50).AddComponent<GenerarTower>().TORRE = tower;

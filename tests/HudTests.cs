@@ -18,8 +18,7 @@ public class HudTests : World
     [Fact]
     public void TextsColoursSpritesAndObjectsFollowTheState()
     {
-        Host.RegisterScene("Ciudad", Ciudad.Build);
-        Host.Load("Ciudad");
+        LoadCity();
         var wood = GameObject.Find("WOOD");
         wood.AddComponent<ColorMax>();
         var bars = Enumerable.Range(1, 5).Select(i => Widget<Image>($"Bar ({i})")).ToArray();
@@ -65,8 +64,7 @@ public class HudTests : World
     [Fact]
     public void TheMarketTradesAtItsPricesAndHoldsTheGamePaused()
     {
-        Host.RegisterScene("Ciudad", Ciudad.Build);
-        Host.Load("Ciudad");
+        LoadCity();
         Host.Click("INICIO", "TradesOn");
         Host.Frame();
         Assert.Equal(0, Time.timeScale);

@@ -92,15 +92,13 @@ public class MissionTests : World
     [Fact]
     public void AnEnemyGoesForADeployedUnitAndDiesUnderItsWeapons()
     {
-        Host.RegisterScene("Ciudad", Ciudad.Build);
-        Host.Load("Ciudad");
+        LoadCity();
         INICIO.Arqueros = 1;
         INICIO.Sword = 2;
         Host.Run(0.3f);
         Host.Click("Unidades", "aArquero");
         Host.Run(0.2f);
         var archer = GameObject.Find("Player Archer(Clone)");
-        if (Host.Errors.Count > 0) throw new System.Exception(string.Join("\n", Host.Errors.Distinct()));
         Assert.Equal("Target", archer.tag);
 
         var enemy = Object.Instantiate(EnemyPrefab(), archer.transform.position + new Vector3(25, 0, 0), Quaternion.identity).GetComponent<EnemigoBeta>();
@@ -159,8 +157,7 @@ public class MissionTests : World
 
     GameObject Deploy(string button, string name)
     {
-        Host.RegisterScene("Ciudad", Ciudad.Build);
-        Host.Load("Ciudad");
+        LoadCity();
         Host.Run(0.3f);
         Host.Click("Unidades", button);
         Host.Run(0.2f);

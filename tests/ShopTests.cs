@@ -8,8 +8,7 @@ public class ShopTests : World
 
     public ShopTests()
     {
-        Host.RegisterScene("Ciudad", Ciudad.Build);
-        Host.Load("Ciudad");
+        LoadCity();
         Host.Frame();
         shop = GameObject.Find("Tienda").GetComponent<DesactivaCompra>();
     }

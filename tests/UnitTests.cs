@@ -7,8 +7,7 @@ public class UnitTests : World
 {
     public UnitTests()
     {
-        Host.RegisterScene("Ciudad", Ciudad.Build);
-        Host.Load("Ciudad");
+        LoadCity();
     }
 
     static GameObject Find(string name) => GameObject.Find(name);

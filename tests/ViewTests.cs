@@ -9,8 +9,7 @@ public class ViewTests : World
 
     public ViewTests()
     {
-        Host.RegisterScene("Ciudad", Ciudad.Build);
-        Host.Load("Ciudad");
+        LoadCity();
         Host.Frame();
         inicio = GameObject.Find("INICIO").GetComponent<INICIO>();
     }

@@ -10,7 +10,7 @@ using Xunit;
 
 /// <summary>
 /// Each test starts from a new world: no scene, time and input at their start, every static field of the
-/// game back to its initial value, and a temporary persistentDataPath.
+/// game back to its initial value, and a temporary persistentDataPath. It ends with no script fault logged.
 /// </summary>
 public abstract class World : IDisposable
 {
@@ -34,8 +34,17 @@ public abstract class World : IDisposable
 
     public void Dispose()
     {
+        var faults = Host.Errors.ToList();
         Host.Reset();
         Directory.Delete(dataPath, true);
+        Assert.Empty(faults);
+    }
+
+    /// <summary>Loads the example's match scene, "Ciudad".</summary>
+    protected static void LoadCity()
+    {
+        Host.RegisterScene("Ciudad", Ciudad.Build);
+        Host.Load("Ciudad");
     }
 
     protected static GameObject Make(string name, GameObject parent = null, string tag = "Untagged", bool active = true)
