@@ -59,6 +59,54 @@ public class HudTests : World
         Assert.Equal(new Color(1, 0, 0, 1), wood.GetComponent<Text>().color);
     }
 
+    [Fact]
+    public void LabelsPricesAndIconsFollowTheirValues()
+    {
+        var space = Widget<Text>("CantidadEspacio");
+        space.gameObject.AddComponent<Cantidad>();
+        var price = Widget<Text>("Price");
+        price.gameObject.AddComponent<PRICES>();
+        var store = Widget<Text>("PreciosAlmacen");
+        store.gameObject.AddComponent<Barraca>();
+        var goal = Widget<Text>("Objetivos");
+        goal.gameObject.AddComponent<Obetiv>();
+        var origin = Widget<TextMesh>("Origen");
+        var copy = Widget<TextMesh>("Copia");
+        copy.gameObject.AddComponent<CopiaTexto>().Origen = origin.gameObject;
+        var camp = Widget<SpriteRenderer>("Campamento").gameObject.AddComponent<CampSprite>();
+        camp.Spr = Sprites(9);
+        var flag = Widget<SpriteRenderer>("Bandera").gameObject.AddComponent<Banderas>();
+        flag.Sprites = Sprites(29);
+        var abandon = Make("Abandonar").AddComponent<Abandonar2>();
+        abandon.a = Make("BotonAbandonar");
+        var arms = Make("Armas").AddComponent<Armados>();
+        arms.Armas = new[] { Make("A1", active: false), Make("A2", active: false), Make("A3", active: false), Make("A4", active: false) };
+        var saved = Make("Salvado").AddComponent<Salvado>();
+        saved.Save = Make("Disco", active: false);
+        var name = Widget<Text>("Nombre").gameObject.AddComponent<Nombre>();
+        name.nameDisplay = name.GetComponent<Text>();
+        var loading = Make("Cameo").AddComponent<Cameo>();
+        loading.Cam = Make("CamCarga", active: false);
+        var icon = Make("Abandonar6");
+        icon.AddComponent<Niveles>();
+        var icon2 = Make("Abandonar5");
+        icon2.AddComponent<Niveles>();
+
+        (INICIO.AlmacenGeneral, INICIO.NIVEL, INICIO.TradeMejora, INICIO.ObjetivoEnemigos, INICIO.CAMP, INICIO.FLAG) = (100, 16, 20, 7, 8, 28);
+        (origin.text, INIs.Nuevo, INICIO.MiPlayerON, INICIO.Carg, INICIO.Abandonos2) = ("hola", true, "Ana", true, 1);
+        Host.Frame();
+        Assert.Equal(("727", "100", "33", "7"), (space.text, price.text, store.text, goal.text));
+        Assert.Equal(("hola", "s8", "s28", "Ana"), (copy.text, camp.GetComponent<SpriteRenderer>().sprite.name, flag.GetComponent<SpriteRenderer>().sprite.name, name.nameDisplay.text));
+        Assert.True(abandon.a.activeSelf && saved.Save.activeSelf && loading.Cam.activeSelf);
+        Assert.Equal(new[] { true, true, false, false }, arms.Armas.Select(a => a.activeSelf));
+        Assert.True(icon == null);
+        Assert.True(icon2 != null);
+
+        (INICIO.NIVEL, INIs.Nuevo, INICIO.Carg) = (0, false, false);
+        Host.Frame();
+        Assert.False(abandon.a.activeSelf || saved.Save.activeSelf || loading.Cam.activeSelf);
+    }
+
     static string Text(string name) => GameObject.Find(name).GetComponent<Text>().text;
 
     [Fact]
