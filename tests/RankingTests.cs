@@ -77,6 +77,39 @@ public class RankingTests : World
         Assert.True(borra == null);
     }
 
+    [Fact]
+    public void TheRankingScenesLoadAndTheResetsRemoveTheirFiles()
+    {
+        foreach (var scene in new[] { "0", "1", "2" }) Host.RegisterScene(scene, () => { });
+        Directory.CreateDirectory(Path.Combine(dataPath, "Raore2"));
+        File.WriteAllText(Path.Combine(dataPath, "Raore2", "maore2.sys"), "");
+        Make("Rank").AddComponent<LoadRank>();
+        Host.Frame();
+        Assert.Equal("2", Application.loadedLevelName);
+        Assert.False(File.Exists(Path.Combine(dataPath, "Raore2", "maore2.sys")));
+
+        Make("Boton").AddComponent<ranload2>();
+        Host.Click("Boton", "Rank");
+        Host.Frame();
+        Assert.Equal("1", Application.loadedLevelName);
+
+        Directory.CreateDirectory(Path.Combine(dataPath, "Pmaore1"));
+        File.WriteAllText(Path.Combine(dataPath, "Pmaore1", "Pmaore1.sys"), "");
+        INI.MiPlayerON = "Ana";
+        Make("Ini").AddComponent<INI>();
+        Host.Click("Ini", "Reset");
+        Assert.Null(INI.MiPlayerON);
+        Assert.False(Directory.Exists(Path.Combine(dataPath, "Pmaore1")));
+        Host.Frame();
+        Assert.Equal("0", Application.loadedLevelName);
+
+        Directory.CreateDirectory(Path.Combine(dataPath, "Pmaore1"));
+        Make("Salir").AddComponent<Exit2>();
+        Host.Click("Salir", "Exit");
+        Assert.False(Directory.Exists(Path.Combine(dataPath, "Pmaore1")));
+        Assert.True(Host.QuitRequested);
+    }
+
     /// <summary>A ranking row as the scene has it: texts, badges and a flag.</summary>
     static GameObject Row()
     {

@@ -106,6 +106,20 @@ public class ViewTests : World
         Assert.Equal(1f, facing.x, 3);
         Assert.Equal(0f, facing.z, 3);
 
+        var spinner = Make("Giro").AddComponent<rotater>();
+        spinner.xSpeed = 90;
+        var tilted = Make("Inclinado");
+        tilted.AddComponent<Rotar>();
+        var line = Make("Linea");
+        line.transform.localPosition = new Vector3(4, 0, 2);
+        var alinea = line.AddComponent<Alinea>();
+        (alinea.OBJ, alinea.s) = (At(Make("Extremo"), 8, 0, 6), 2);
+        line.AddComponent<LineRenderer>();
+        Host.Frame();
+        Assert.InRange(spinner.transform.rotation.w, 0.99f, 0.9999f);
+        Assert.Equal(-0.414f, tilted.transform.rotation.y);
+        Assert.Equal((new Vector3(2, 0, 1), new Vector3(4, 0, 3)), (line.GetComponent<LineRenderer>().positions[0], line.GetComponent<LineRenderer>().positions[1]));
+
         (PositionMap.X, PositionMap.Y) = (30, 40);
         var map = Make("Mapa");
         map.AddComponent<RectTransform>();
