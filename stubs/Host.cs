@@ -61,7 +61,7 @@ namespace UnityEngine
         /// <summary>Takes an object and its children out of the scene: it becomes a prefab.</summary>
         public static GameObject Prefab(GameObject root)
         {
-            foreach (var g in Tree(root)) { scene.Remove(g); g.inScene = false; }
+            foreach (var g in Tree(root)) scene.Remove(g);
             return root;
         }
 
@@ -91,7 +91,7 @@ namespace UnityEngine
 
             var live = Behaviours().ToList();
             foreach (var b in live) Awake(b);
-            foreach (var b in Behaviours().Where(b => !b.started).ToList())
+            foreach (var b in Behaviours().Where(b => b.awoken && !b.started).ToList())
                 if (Running(b)) { b.started = true; Send(b, "Start"); }
             foreach (var b in live) if (b.started && Running(b)) Send(b, "Update");
 
@@ -119,7 +119,7 @@ namespace UnityEngine
         }
 
         // ---- the engine's side ----
-        internal static void Join(GameObject g) { g.inScene = true; scene.Add(g); }
+        internal static void Join(GameObject g) => scene.Add(g);
 
         internal static GameObject Find(Func<GameObject, bool> match) => scene.FirstOrDefault(g => g.activeInHierarchy && match(g));
 
@@ -344,8 +344,9 @@ namespace UnityEngine
                 for (int j = i + 1; j < all.Count; j++)
                     if (all[i].gameObject != all[j].gameObject && all[i].Overlaps(all[j])) now.Add((all[i], all[j]));
             foreach (var p in now) Tell(p, touching.Contains(p) ? "OnTriggerStay" : "OnTriggerEnter");
+            var still = new HashSet<Collider>(Colliders());
             foreach (var p in touching.Where(p => !now.Contains(p)))
-                if (Colliders().Contains(p.Item1) && Colliders().Contains(p.Item2)) Tell(p, "OnTriggerExit");
+                if (still.Contains(p.Item1) && still.Contains(p.Item2)) Tell(p, "OnTriggerExit");
             touching = now;
         }
 

@@ -27,7 +27,6 @@ namespace UnityEngine
     public sealed class GameObject : Object
     {
         [NonSerialized] internal readonly List<Component> components = new List<Component>();
-        [NonSerialized] internal bool inScene;
         [NonSerialized] internal bool kept;
         bool active = true;
         public string tag { get; set; } = "Untagged";
