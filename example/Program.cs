@@ -48,7 +48,8 @@ public static class Program
             Host.Frame(Step);
             if (f % perSecond == 0) Console.WriteLine($"{now,4:0}s  {Hud()}");
         }
-        Console.WriteLine("save file: " + Path.Combine(Host.DataPath, "Potk9", "Potk9.sys") + (File.Exists(Path.Combine(Host.DataPath, "Potk9", "Potk9.sys")) ? "" : " (not written in this run)"));
+        string save = Path.Combine(Host.DataPath, "Potk9", "Potk9.sys");
+        Console.WriteLine("save file: " + save + (File.Exists(save) ? "" : " (not written in this run)"));
     }
 
     static string Text(string name) => GameObject.Find(name)?.GetComponent<Text>()?.text;

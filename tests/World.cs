@@ -47,13 +47,8 @@ public abstract class World : IDisposable
         Host.Load("Ciudad");
     }
 
-    protected static GameObject Make(string name, GameObject parent = null, string tag = "Untagged", bool active = true)
-    {
-        var g = new GameObject(name) { tag = tag };
-        if (parent != null) g.transform.parent = parent.transform;
-        g.SetActive(active);
-        return g;
-    }
+    protected static GameObject Make(string name, GameObject parent = null, string tag = "Untagged", bool active = true) =>
+        Ciudad.Make(name, parent, active, tag);
 
     protected static GameObject At(GameObject g, float x, float y, float z)
     {
