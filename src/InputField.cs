@@ -19,10 +19,16 @@ public class InputField : MonoBehaviour
  	INI.MiPlayerNew = nameDisplay.text;
  	inputField.characterLimit = 12;
   	INI.MiPlayerON = nameDisplay.text;
-  	// The OK button appears, and the name becomes the player's (INICIO.MiPlayerON), only once at
-  	// least 3 characters are typed; the limit above caps input at 12.
-  	if (inputField.text.Length >= 3) { OK.SetActive(true); INICIO.MiPlayerON = nameDisplay.text; }
+  	// The OK button appears only once at least 3 characters are typed; the limit above caps input
+  	// at 12.
+  	if (inputField.text.Length >= 3) OK.SetActive(true);
       	else OK.SetActive(false);
+ }
+ 	// OK's onClick: the typed name becomes the player's, and is saved.
+       public virtual void Aceptar()
+ {
+ 	INICIO.MiPlayerON = nameDisplay.text;
+ 	INICIO.Salvar = true;
  }
      public virtual void Main()
  {

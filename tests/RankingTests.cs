@@ -15,15 +15,15 @@ public class RankingTests : World
     }
 
     [Fact]
-    public void ATypedNameBecomesThePlayersNameAndTheMenuShowsStart()
+    public void ATypedNameBecomesThePlayersNameOnOkAndTheMenuShowsStart()
     {
-        var field = Make("NameField");
+        var menu = Make("Menu").AddComponent<MENUOn>();
+        (menu.StartBTN, menu.Names, menu.FTPList) = (Make("Start", active: false), Make("Names", active: false), Make("FTPList", active: false));
+        var field = Make("NameField", menu.Names);
         var input = field.AddComponent<InputField>();
         input.inputField = field.AddComponent<UnityEngine.UI.InputField>();
         input.nameDisplay = WithText("Typed", field).GetComponent<Text>();
-        input.OK = Make("OK", active: false);
-        var menu = Make("Menu").AddComponent<MENUOn>();
-        (menu.StartBTN, menu.Names, menu.FTPList) = (Make("Start", active: false), Make("Names", active: false), Make("FTPList", active: false));
+        input.OK = Make("OK", menu.Names, active: false);
         Host.Run(0.3f);
         Assert.True(menu.Names.activeSelf);
 
@@ -32,13 +32,23 @@ public class RankingTests : World
         Assert.False(input.OK.activeSelf);
         Assert.Equal(12, input.inputField.characterLimit);
 
-        (input.inputField.text, input.nameDisplay.text) = ("Ana", "Ana");
-        Host.Run(0.1f);
+        for (int n = 1; n <= 6; n++)
+        {
+            (input.inputField.text, input.nameDisplay.text) = ("Anabel".Substring(0, n), "Anabel".Substring(0, n));
+            Host.Frame();
+        }
         Assert.True(input.OK.activeSelf);
-        Assert.Equal("Ana", INICIO.MiPlayerON);
+        Assert.True(menu.Names.activeSelf);
+        Assert.Equal("-", INICIO.MiPlayerON);
+
+        Host.Click("NameField", "Aceptar");
+        Host.Frame();
+        Assert.Equal("Anabel", INICIO.MiPlayerON);
+        Assert.True(INICIO.Salvar);
         Assert.True(menu.StartBTN.activeSelf);
         Assert.False(menu.Names.activeSelf);
 
+        INICIO.Salvar = false;
         Make("Banderas").AddComponent<FLAG>();
         Host.Click("Banderas", "Flag7");
         Assert.Equal(7, INICIO.FLAG);
