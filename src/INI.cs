@@ -51,9 +51,8 @@ public class INI:MonoBehaviour
 		// Clears the name first so later code sees no player.
 		MiPlayerON = null;
 		MiPuntosON = "0";
-		// The file must go before the folder, since a non-empty folder cannot be removed this way.
-		File.Delete(Application.persistentDataPath+"/Pmaore1/Pmaore1.sys");
-		Directory.Delete(Application.persistentDataPath +"/Pmaore1");
+		// The folder goes, where a score was ever saved, with the files it holds.
+		if (Directory.Exists(Application.persistentDataPath +"/Pmaore1")) Directory.Delete(Application.persistentDataPath +"/Pmaore1", true);
 		Application.LoadLevel("0");
 	}
 	public virtual void Main()

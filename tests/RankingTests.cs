@@ -88,7 +88,7 @@ public class RankingTests : World
     }
 
     [Fact]
-    public void TheRankingScenesLoadAndTheResetsRemoveTheirFiles()
+    public void TheRankingScenesLoadAndLoadRankRemovesItsFile()
     {
         foreach (var scene in new[] { "0", "1", "2" }) Host.RegisterScene(scene, () => { });
         Directory.CreateDirectory(Path.Combine(dataPath, "Raore2"));
@@ -102,21 +102,38 @@ public class RankingTests : World
         Host.Click("Boton", "Rank");
         Host.Frame();
         Assert.Equal("1", Application.loadedLevelName);
+    }
 
-        Directory.CreateDirectory(Path.Combine(dataPath, "Pmaore1"));
-        File.WriteAllText(Path.Combine(dataPath, "Pmaore1", "Pmaore1.sys"), "");
+    [Fact]
+    public void TheRankingMenusResetAndExitWhereTheScoreFolderIsMissingOrHoldsAScore()
+    {
+        Host.RegisterScene("0", () => { });
+        string folder = Path.Combine(dataPath, "Pmaore1");
         INI.MiPlayerON = "Ana";
         Make("Ini").AddComponent<INI>();
         Host.Click("Ini", "Reset");
-        Assert.Null(INI.MiPlayerON);
-        Assert.False(Directory.Exists(Path.Combine(dataPath, "Pmaore1")));
         Host.Frame();
+        Assert.Null(INI.MiPlayerON);
         Assert.Equal("0", Application.loadedLevelName);
 
-        Directory.CreateDirectory(Path.Combine(dataPath, "Pmaore1"));
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "Pmaore1.sys"), "");
+        File.WriteAllText(Path.Combine(folder, "{Ana@40$3}"), "");
+        var ini = Make("Ini").AddComponent<INI>();
+        Host.Click("Ini", "Reset");
+        Assert.False(Directory.Exists(folder));
+        Host.Frame();
+        Assert.True(ini == null);
+
         Make("Salir").AddComponent<Exit2>();
         Host.Click("Salir", "Exit");
-        Assert.False(Directory.Exists(Path.Combine(dataPath, "Pmaore1")));
+        Assert.True(Host.QuitRequested);
+
+        Host.QuitRequested = false;
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "{Ana@40$3}"), "");
+        Host.Click("Salir", "Exit");
+        Assert.False(Directory.Exists(folder));
         Assert.True(Host.QuitRequested);
     }
 
