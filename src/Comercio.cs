@@ -18,8 +18,8 @@ public class Comercio : MonoBehaviour {
     // Update is called once per frame
     void Update () {
 
-        // The market holds the game paused every frame while it is active; ar sets the speed back
-        // when a panel is closed.
+        // The market holds the game paused every frame while it is active; ar and INICIO.TradesOff
+        // set the speed back when it is closed.
         Time.timeScale = 0;
 
 

@@ -21,7 +21,7 @@ public class DesactivaCompra : MonoBehaviour
     #region Private Fields
 
     private int a;
-    private int IND;
+    private int IND = 1;
 
     #endregion Private Fields
 
@@ -1204,7 +1204,7 @@ public class DesactivaCompra : MonoBehaviour
             // The price is computed again from Population before the increase, so the amount
             // subtracted equals the amount checked.
             INICIO.Gold -= INICIO.Population * 27;
-            // Population grows by IND, which nothing in this class assigns.
+            // Population grows by IND: room for one more unit, so the price rises by 27 each time.
             INICIO.Population += IND;
         }
         else

@@ -155,8 +155,10 @@ public class EnergiaCPlayer : MonoBehaviour
 			GENERADOR = false;
 			GENERADOR2 = false;
 			GENERADOR3 = false;
+			// The kind is taken as the cycle starts; Update may set SoldadoENE again during the wait.
+			GameObject Soldado = SoldadoENE;
 			yield return new WaitForSeconds (TiempoGeneradoINI);
-			GameObject objeto4 = (GameObject)Instantiate (SoldadoENE, this.gameObject.transform.position, rot);
+			GameObject objeto4 = (GameObject)Instantiate (Soldado, this.gameObject.transform.position, rot);
 			// Offsets the spawn by whole units; the int overload of Random.Range excludes 9,
 			// giving -9 to 8 on x and z.
 			objeto4.transform.Translate ((float)UnityEngine.Random.Range (-9, 9), (float)0, (float)UnityEngine.Random.Range (-9, 9));

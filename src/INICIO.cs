@@ -784,6 +784,7 @@ public virtual void TradesOn(){
 TRADE.SetActive(true);
 }
 public virtual void TradesOff(){
+Time.timeScale = 1+X1;
 TRADE.SetActive(false);
 }
 //****

@@ -101,14 +101,14 @@ public class Tutorial : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Tuto is raised at once so Update does not start this again; the wait is realtime-independent
-	/// only if timeScale is nonzero, so at 0 the panel waits until play resumes.
+	/// Tuto is raised at once so Update does not start this again; play pauses after the 2 s wait,
+	/// as the last panel shows.
 	/// </summary>
 	public virtual IEnumerator Esperad()
 	{
-		Time.timeScale=0;
 		INICIO.Tuto ++;
 		yield return new WaitForSeconds(2);
+		Time.timeScale=0;
 		tutos[9].SetActive(true);
 	}
 	

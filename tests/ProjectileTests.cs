@@ -107,16 +107,21 @@ public class ProjectileTests : World
         var camp = Solid("Campamento", 0, 0);
         var spawner = camp.AddComponent<EnergiaCPlayer>();
         (spawner.BarraTodo, spawner.Barra, spawner.OBJETIVO) = (Make("BarraTodo", camp), Make("Barra", camp), Make("Select", camp));
-        (spawner.GENE, spawner.TiempoGeneradoINI) = (Host.Prefab(Make("Soldado")), 1);
+        (spawner.GENE, spawner.GENE2, spawner.TiempoGeneradoINI, spawner.TiempoGenerado) = (Host.Prefab(Make("Soldado")), Host.Prefab(Make("Jinete")), 1, 1);
         Host.Run(0.3f);
         int enemies = INICIO.ENEMIGOS;
         Host.Click("Campamento", "Genera");
-        Host.Run(0.9f);
+        Host.Run(0.5f);
+        Host.Click("Campamento", "Genera2");
+        Host.Run(0.4f);
         Assert.Null(GameObject.Find("Soldado(Clone)"));
         Host.Run(0.2f);
         Assert.NotNull(GameObject.Find("Soldado(Clone)"));
+        Assert.Null(GameObject.Find("Jinete(Clone)"));
         Assert.Equal(enemies + 1, INICIO.ENEMIGOS);
         Host.Frame();
         Assert.False(INICIO.Reset);
+        Host.Run(2f);
+        Assert.NotNull(GameObject.Find("Jinete(Clone)"));
     }
 }

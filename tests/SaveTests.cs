@@ -83,6 +83,19 @@ public class SaveTests : World
         Host.Frame();
         Assert.Equal((true, true, 4), (panels[2].activeSelf, panels[3].activeSelf, INICIO.Tuto));
 
+        (INICIO.Baya, INICIO.Wood, INICIO.Iron) = (40, 150, 50);
+        for (int i = 0; i < 4; i++) Host.Frame();
+        Assert.Equal((true, 8), (panels[7].activeSelf, INICIO.Tuto));
+        INICIO.CIUDADELA = false;
+        Host.Frame();
+        Assert.Equal((true, 0f, 9), (panels[8].activeSelf, Time.timeScale, INICIO.Tuto));
+        Host.Click("Tuto8", "CerrarTUTO");
+        INICIO.Guerreros = 1;
+        Host.Run(1.9f);
+        Assert.Equal((false, 1f, 10), (panels[9].activeSelf, Time.timeScale, INICIO.Tuto));
+        Host.Run(0.2f);
+        Assert.Equal((true, 0f), (panels[9].activeSelf, Time.timeScale));
+
         Host.RegisterScene("Escena2", () => Make("Tutorial").AddComponent<Tutorial>().tutos = new[] { Make("Otro", active: false) });
         INICIO.Tuto = 0;
         Host.Load("Escena2");

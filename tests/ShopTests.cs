@@ -89,6 +89,11 @@ public class ShopTests : World
         Assert.Equal((berries - 25, 85), (INICIO.Baya, INICIO.Wood));
         Buy("CompraMago1Mejora");
         Assert.Equal((berries - 25 - 90, 1000 - 250, true), (INICIO.Baya, INICIO.Gold, INICIO.Wizar));
+
+        (INICIO.Population, INICIO.Gold) = (8, 1000);
+        Buy("ComporaEspacio");
+        Buy("ComporaEspacio");
+        Assert.Equal((10, 1000 - 8 * 27 - 9 * 27), (INICIO.Population, INICIO.Gold));
     }
 
     [Fact]

@@ -41,6 +41,11 @@ public class ViewTests : World
             Click(name + "Off");
             Assert.False(panel.activeSelf, name);
         }
+        Click("TradesOn");
+        Host.Frame();
+        Assert.Equal(0f, Time.timeScale);
+        Click("TradesOff");
+        Assert.Equal(2f, Time.timeScale);
 
         var features = Make("Features").AddComponent<Features>();
         features.hf = Enumerable.Range(0, 15).Select(i => Make("hf" + i, active: false)).ToArray();
