@@ -144,7 +144,7 @@ public static class Ciudad
         var unidades = Camera("Unidades").AddComponent<ToquGene>();
         unidades.Objetivo = prefabs;
         var toque = Camera("Camara").AddComponent<Toque>();
-        (toque.Objetivo, toque.NoToca, toque.CENTROS) = (prefabs, Make("NoToca"), Make("CENTROS", active: false));
+        (toque.Objetivo, toque.NoToca, toque.CENTROS, toque.GeneradorPlayers) = (prefabs, Make("NoToca"), Make("CENTROS", active: false), Make("Generador").transform);
         Make("CamINICIO");
 
         // resources around the town centre, and one enemy building

@@ -243,7 +243,8 @@ public class AldeanoBeta : MonoBehaviour {
 	
 	/// <summary>
 	/// For each list, the last resource index within 50 units wins, not the closest one. Obj is
-	/// shared by every list, so an index from one list can be used on another.
+	/// shared by every list; each kind sets it only from the list it reads (a miner's from the ore
+	/// AldeanoMIN names).
 	/// </summary>
 	public void Analisis() {
 		bool kk = true;
@@ -261,7 +262,7 @@ public class AldeanoBeta : MonoBehaviour {
 		for (int i=0; i< INICIO.ObjetivoRecursos.Length;i++) {
 			if (INICIO.ObjetivoRecursos[i] != null) {		
 				if (Vector3.Distance(INICIO.ObjetivoRecursos[i].transform.position, transform.position) < 50) {
-					if (AldeanoMinero == kk)
+					if (AldeanoMinero == kk && INICIO.AldeanoMIN == kk)
 						Obj = i;					
 				}
 			}
@@ -270,7 +271,7 @@ public class AldeanoBeta : MonoBehaviour {
 		for (int i=0; i< INICIO.ObjetivoRecursos4.Length;i++) {
 			if (INICIO.ObjetivoRecursos4[i] != null) {		
 				if (Vector3.Distance(INICIO.ObjetivoRecursos4[i].transform.position, transform.position) < 50) {
-					if (AldeanoMinero == kk)
+					if (AldeanoMinero == kk && INICIO.AldeanoMIN == false)
 						Obj = i;					
 				}
 			}

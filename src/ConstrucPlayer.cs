@@ -137,7 +137,7 @@ public class ConstrucPlayer : MonoBehaviour {
     {
 
         // Every hit costs 1 energy on top of any bonus damage below.
-        if (other.name == "ARMAEne" || other.name == "ARMAEne2" || other.name == "ARMABolaEXP(Clone)")
+        if ((other.name == "ARMAEne" || other.name == "ARMAEne2" || other.name == "ARMABolaEXP(Clone)") && Energia > 0)
         {
 
             if (other.name == "ARMAEne2" )

@@ -35,6 +35,7 @@ public class EnergiaConstruccion : MonoBehaviour
 	public GameObject Timer;
 	public bool Muro;
 	bool Muerto;
+	bool Contado;
 	bool Tiemp2;
 	float EnergiaTemp = 5;
 	int TotalEnemTemp;
@@ -378,9 +379,10 @@ public class EnergiaConstruccion : MonoBehaviour
 			INICIO.ObjetivoEnemigos = TotalSoldados;
 			INICIO.Vision = 0;
 		}
-		// Counted here and decremented again when the object is tagged "Muerto", so the two must
-		// stay paired.
-		if (gameObject.tag == "Construction")
+		// Counted here and decremented again when the object is tagged "Muerto" or destroyed by
+		// hits, so the two must stay paired.
+		Contado = gameObject.tag == "Construction";
+		if (Contado)
 			INICIO.ENEMIGOSRestar++;
 		if (Edificio == true) {
 			// Buildings get tougher with level. For example, NIVEL 7 gives 7 / 3 + 1 = 3 times the
@@ -629,6 +631,9 @@ public class EnergiaConstruccion : MonoBehaviour
 						objeto = Instantiate (Tocon, gameObject.transform.position, rot) as GameObject;
 					objeto2 = Instantiate (EXPLO, gameObject.transform.position, rot) as GameObject;
 					INICIO.ENEMIGOS--;
+					INICIO.Denominacion--;
+					if (Contado)
+						INICIO.ENEMIGOSRestar--;
 					if (OBJETIVOMision==true)
 						INICIO.MisOk=true;
 					// When a generator dies, its unspawned soldiers are taken off the mission
@@ -698,7 +703,7 @@ public class EnergiaConstruccion : MonoBehaviour
 			// 9:59.
 			seg--;
 			
-			if (seg <= 0) {
+			if (seg < 0) {
 				min--;
 				seg = 59;
 			}

@@ -38,7 +38,8 @@ public class Grupos : MonoBehaviour {
 			NoTocar.SetActive (true);
 
 			// GRUPOS and the target are reset even when there are no player units, but the
-			// selection itself only opens if DenominacionPlayer is above zero.
+			// selection itself only opens if DenominacionPlayer is above zero; else NoTocar hides
+			// again.
 			INICIO.ObjetivoTemporal=null;
 			INICIO.GRUPOS = 1;
 
@@ -52,7 +53,7 @@ public class Grupos : MonoBehaviour {
 				INICIO.SelecUnity4=false;
 				INICIO.SelecConst=false;
 			} else {
-				
+				NoTocar.SetActive (false);
 			}
 		} else {
 			Time.timeScale = 1+INICIO.X1;
@@ -74,6 +75,7 @@ public class Grupos : MonoBehaviour {
 				INICIO.SelecUnity4=false;
 				INICIO.SelecConst=false;
 			} else {
+				NoTocar.SetActive (false);
 			}
 
 		} else {
@@ -97,6 +99,7 @@ public class Grupos : MonoBehaviour {
 				INICIO.SelecUnity4=false;
 				INICIO.SelecConst=false;
 			} else {
+				NoTocar.SetActive (false);
 			}
 		} else {
 			Time.timeScale = 1+INICIO.X1;
@@ -119,6 +122,7 @@ public class Grupos : MonoBehaviour {
 				INICIO.SelecUnity4=false;
 				INICIO.SelecConst=false;
 			} else {
+				NoTocar.SetActive (false);
 			}
 		} else {
 			Time.timeScale = 1+INICIO.X1;

@@ -32,9 +32,8 @@ public GameObject Updating;
 		{
 		int position = (index+1);
 		INICIO.Punto[index] = (index+1);
-		// Entries are only created once position passes listed, so the first qualifying index
-		// makes none.
-		if(listed < position)
+		// Entries are created up to position, one for each qualifying index.
+		if(listed <= position)
 		{
 		while(listed <= position)
 		{

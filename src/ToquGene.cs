@@ -127,8 +127,8 @@ public class ToquGene : MonoBehaviour
     }
 
     /// <summary>
-    /// A prefab is always created, even with zero stock, but it is placed and activated only while
-    /// its stock is above zero.
+    /// A prefab is always created, but it is placed and activated only while its stock is above
+    /// zero; with zero stock it is destroyed again and nothing more happens.
     /// </summary>
     public virtual void Bola()
     {	bool li= true;
@@ -162,6 +162,7 @@ public class ToquGene : MonoBehaviour
 					if (INICIO.GRUPOS == 4) r.transform.Translate(-12, 0, Random.Range(-9, 9));
        					 r.SetActive(true);
 					}
+				else { Destroy(r); return; }
 
 			INICIO.SelecConst = false;
 			INICIO.SelecUnity4 = false;

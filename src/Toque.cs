@@ -226,12 +226,14 @@ public class Toque : MonoBehaviour
     }
 
     /// <summary>
-    /// Spawns one unit of the chosen kind at (x4, 0.5, z4) and takes one from its stock; when the
-    /// stock reaches 0, Objet goes to 0 and later calls spawn nothing.
+    /// Spawns one unit of the chosen kind at (x4, 0.5, z4) and takes one from its stock; a kind
+    /// with no stock spawns nothing, and when the stock reaches 0, Objet goes to 0.
     /// </summary>
     public virtual void Bola()
     {
-        if (Objet > 0)
+        int[] stock = { INICIO.Arqueros, INICIO.Mago1, INICIO.Mago2, INICIO.Guerreros, INICIO.Pikeros, INICIO.Assasin,
+            INICIO.Caballero, INICIO.Caballero2, INICIO.Minero, INICIO.Carpintero, INICIO.Catapulta };
+        if (Objet > 0 && stock[Objet - 1] > 0)
         {
 			GeneradorPlayers.position  = new Vector3(x4,0.5f,z4);
 			// The unit is created at this object's position and then moved to the rally point.
@@ -241,8 +243,6 @@ public class Toque : MonoBehaviour
 
 			INICIO.DenominacionPlayer++;
 			INICIO.AnalizaEnemigos= true;
-            // Villager indices 9 and 10 have no stock check here, so they keep spawning for as
-            // long as Objet stays set.
             if (Objet == 1)
             {
                 INICIO.Arqueros--;
@@ -318,6 +318,25 @@ public class Toque : MonoBehaviour
                 if (INICIO.Caballero2 <= 0)
                 {
                     INICIO.Caballero2 = 0;
+                    Objet = 0;
+                }
+            }
+            if (Objet == 9)
+            {
+                INICIO.Minero--;
+                if (INICIO.Minero <= 0)
+                {
+                    INICIO.Minero = 0;
+                    Objet = 0;
+                }
+            }
+
+            if (Objet == 10)
+            {
+                INICIO.Carpintero--;
+                if (INICIO.Carpintero <= 0)
+                {
+                    INICIO.Carpintero = 0;
                     Objet = 0;
                 }
             }

@@ -9,13 +9,13 @@ public class ag : MonoBehaviour {
 	}
 
 	public virtual void Update() {
-		// Holding Tab unlocks and hides the cursor. Releasing it locks and shows it.
+		// Holding Tab unlocks and shows the cursor. Releasing it locks and hides it.
 		if (Input.GetKey (KeyCode.Tab)) {
 			Screen.lockCursor = false;
-			Cursor.visible = false;
+			Cursor.visible = true;
 		} else {
 			Screen.lockCursor = true;
-			Cursor.visible = true;
+			Cursor.visible = false;
 		}
 	}
 	

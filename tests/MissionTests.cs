@@ -125,7 +125,9 @@ public class MissionTests : World
         Host.Run(0.2f);
         Assert.Equal(0, INICIO.Guerreros);
 
+        int standing = INICIO.ENEMIGOSRestar, scanned = INICIO.Denominacion;
         Hit("ARMA", castle.gameObject);
+        Assert.Equal((standing - 1, scanned - 1), (INICIO.ENEMIGOSRestar, INICIO.Denominacion));
         var panel = GameObject.Find("INICIO").GetComponent<INICIO>().MisionOK;
         Assert.False(panel.activeSelf);
         Host.Run(1.1f);

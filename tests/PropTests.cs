@@ -84,10 +84,10 @@ public class PropTests : World
         var cursor = Make("Cursor").AddComponent<ag>();
         Host.Frame();
         Assert.Equal(new Vector3(1, 2, 3), placed.transform.position);
-        Assert.True(Screen.lockCursor);
+        Assert.Equal((true, false), (Screen.lockCursor, Cursor.visible));
         Host.KeysHeld.Add(KeyCode.Tab);
         Host.Frame();
-        Assert.False(Screen.lockCursor);
+        Assert.Equal((false, true), (Screen.lockCursor, Cursor.visible));
 
         var pusher = Make("Jugador").AddComponent<player_collider>();
         var box = Make("Caja");

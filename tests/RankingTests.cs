@@ -203,5 +203,11 @@ public class RankingTests : World
         Assert.Equal(("4", 2), (Host.Prefs["posi[1].x"], PlayerPrefs.GetInt("Punto[1]")));
         Assert.False(Host.Prefs.ContainsKey("punt[2]"));
         Assert.Equal(1f, GameObject.Find("Entrada(Clone)").transform.localScale.x, 3);
+
+        PlayerPrefs.SetInt("Cirilla", 5);
+        Host.Prefs.Remove("Cantidad");
+        Make("Lista2").AddComponent<ListarJugadores>().Updating = list.Updating;
+        Host.Run(0.4f);
+        Assert.Equal(1, PlayerPrefs.GetInt("Cantidad"));
     }
 }

@@ -32,8 +32,9 @@ public class UnitTests : World
         Host.Click("Unidades", "AllArqueros");
         Assert.Equal((0, 2), (INICIO.Arqueros, INICIO.Play1));
         Host.Frame();
+        int counted = INICIO.DenominacionPlayer;
         Host.Click("Unidades", "aArquero");
-        Assert.Equal(2, INICIO.Play1);
+        Assert.Equal((2, counted), (INICIO.Play1, INICIO.DenominacionPlayer));
 
         Host.Run(0.3f);
         Host.Click("INICIO", "RECLUTAR");
@@ -45,6 +46,10 @@ public class UnitTests : World
         (INICIO.Recluta, INICIO.Bar) = (false, 0);
         Host.Click("INICIO", "RECLUTAR");
         Assert.False(INICIO.Recluta);
+
+        (INICIO.Carpintero, INICIO.Arqueros, counted) = (1, 0, INICIO.DenominacionPlayer);
+        foreach (var button in new[] { "AldeanoCarpintero", "Bola", "Bola", "Arquero", "Bola" }) Host.Click("Camara", button);
+        Assert.Equal((0, counted + 1), (INICIO.Carpintero, INICIO.DenominacionPlayer));
     }
 
     [Fact]
@@ -84,6 +89,18 @@ public class UnitTests : World
         Assert.True(Vector3.Distance(held, archer.transform.position) < 0.01f);
         Assert.True(stop.Play.activeSelf);
         Assert.False(stop.Stop.activeSelf);
+    }
+
+    [Fact]
+    public void AMinerSentForIronTakesTheIronNearItWhateverGoldLiesAround()
+    {
+        var iron = At(Make("Hierro", tag: "Rubble"), 10, 0, 20);
+        At(Make("Oro2", tag: "Oro"), -10, 0, 20);
+        (INICIO.Minero, INICIO.HERRERO) = (1, 1);
+        Host.Run(0.3f);
+        Host.Click("Unidades", "aMinero");
+        Host.Run(0.2f);
+        Assert.Equal(iron.transform.position, Find("Aldeano Mina(Clone)").GetComponent<NavMeshAgent>().destination);
     }
 
     [Fact]
