@@ -58,9 +58,9 @@ public static class Ciudad
         return Host.Prefab(e);
     }
 
-    static GameObject Unit(string name, GameObject explosion)
+    static GameObject Unit(string name, GameObject explosion, bool active = false)
     {
-        var u = Box(Make(name, tag: "Player", active: false), 2);
+        var u = Box(Make(name, tag: "Player", active: active), 2);
         u.AddComponent<NavMeshAgent>();
         u.AddComponent<Animator>();
         var all = Bar(u, out var barra);
@@ -144,7 +144,8 @@ public static class Ciudad
         var unidades = Camera("Unidades").AddComponent<ToquGene>();
         unidades.Objetivo = prefabs;
         var toque = Camera("Camara").AddComponent<Toque>();
-        (toque.Objetivo, toque.NoToca, toque.CENTROS, toque.GeneradorPlayers) = (prefabs, Make("NoToca"), Make("CENTROS", active: false), Make("Generador").transform);
+        // Toque.Bola never activates what it spawns, so its prefabs are active ones
+        (toque.Objetivo, toque.NoToca, toque.CENTROS, toque.GeneradorPlayers) = (Units.Select(n => Unit(n, explosion, true)).ToArray(), Make("NoToca"), Make("CENTROS", active: false), Make("Generador").transform);
         Make("CamINICIO");
 
         // resources around the town centre, and one enemy building

@@ -50,6 +50,7 @@ public class UnitTests : World
         (INICIO.Carpintero, INICIO.Arqueros, counted) = (1, 0, INICIO.DenominacionPlayer);
         foreach (var button in new[] { "AldeanoCarpintero", "Bola", "Bola", "Arquero", "Bola" }) Host.Click("Camara", button);
         Assert.Equal((0, counted + 1), (INICIO.Carpintero, INICIO.DenominacionPlayer));
+        Assert.True(Find("Aldeano Carpintero(Clone)").activeSelf);
     }
 
     [Fact]
