@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class DemoSceneCode : MonoBehaviour {
@@ -28,7 +26,7 @@ public class DemoSceneCode : MonoBehaviour {
     public virtual void Update()
     {
         // For i = 0 the label reads "1:BloodEffect1"; the count shown starts at 1, not 0.
-        Text1.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)(i + 1), ":"), EffectNames[i]);
+        Text1.text = (i + 1) + ":" + EffectNames[i];
         Transform prevGround;
         int prevIndex;
         Transform prevAir;
@@ -44,7 +42,7 @@ public class DemoSceneCode : MonoBehaviour {
             a = 0;
             // Linear search: on a match, a stops at the match index; with no match it ends equal
             // to the length of Effect2Names.
-            for (; a < Extensions.get_length(Effect2Names); a++) if (EffectNames[i] == Effect2Names[a]) {
+            for (; a < Effect2Names.Length; a++) if (EffectNames[i] == Effect2Names[a]) {
                     prevGround = (Transform)Instantiate(Effect[i], new Vector3(0, 0.01f, 0), Quaternion.identity);
                     break;
                 }
@@ -53,30 +51,30 @@ public class DemoSceneCode : MonoBehaviour {
             // "BloodEffect5", a match leaves 0 and spawns only on the ground. Any other name
             // leaves 1, which equals the length, so it spawns in the air.
             a = prevNext = (prevIndex = a) + 1;
-            if (prevIndex == Extensions.get_length(Effect2Names)) prevAir = (Transform)Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
+            if (prevIndex == Effect2Names.Length) prevAir = (Transform)Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
         }
         if (Input.GetKeyDown(KeyCode.X)) {
             // X steps forward, wrapping from 99 to 0.
             if (i < 99) i++; else i = 0;
             a = 0;
-            for (; a < Extensions.get_length(Effect2Names); a++) if (EffectNames[i] == Effect2Names[a]) {
+            for (; a < Effect2Names.Length; a++) if (EffectNames[i] == Effect2Names[a]) {
                     nextGround = (Transform)Instantiate(Effect[i], new Vector3(0, 0.01f, 0), Quaternion.identity);
                     break;
                 }
             int nextNext;
             a = nextNext = (nextIndex = a) + 1;
-            if (nextIndex == Extensions.get_length(Effect2Names)) nextAir = (Transform)Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
+            if (nextIndex == Effect2Names.Length) nextAir = (Transform)Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
         }
         // C respawns the current effect, using the same ground or air rule as Z and X.
         if (Input.GetKeyDown(KeyCode.C)) {
             a = 0;
-            for (; a < Extensions.get_length(Effect2Names); a++) if (EffectNames[i] == Effect2Names[a]) {
+            for (; a < Effect2Names.Length; a++) if (EffectNames[i] == Effect2Names[a]) {
                     sameGround = (Transform)Instantiate(Effect[i], new Vector3(0, 0.01f, 0), Quaternion.identity);
                     break;
                 }
             int sameNext;
             a = sameNext = (sameIndex = a) + 1;
-            if (sameIndex == Extensions.get_length(Effect2Names)) sameAir = (Transform)Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
+            if (sameIndex == Effect2Names.Length) sameAir = (Transform)Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.UI;
@@ -146,8 +145,7 @@ public class EnemigoBeta : MonoBehaviour
         }
         else if ((double) Vector3.Distance(this.ObjTemp.transform.position, this.transform.position) <= (double) (Vision + INICIO.Vision))
         {
-            if (!RuntimeServices.EqualityOperator((object)this.agent.destination, (object)null))
-                this.agent.destination = this.ObjTemp.transform.position;
+            this.agent.destination = this.ObjTemp.transform.position;
             if (this.Corre == flag)
             {
                 // This uses a 6-unit margin over the type range. For example, an archer with

@@ -1,26 +1,6 @@
-// Small working replacements of outside code that no registry serves: Boo's and UnityScript's runtime
-// helpers, the CrossPlatformInput namespace and the touch-stick add-on. Written from the callers in src/.
+// Small working replacements of outside code that no registry serves: the CrossPlatformInput namespace
+// and the touch-stick add-on. Written from the callers in src/.
 using System;
-
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        /// <summary>Boo's "+" where one side is a string: the two joined as text.</summary>
-        public static string op_Addition(object lhs, object rhs) => Convert.ToString(lhs, System.Globalization.CultureInfo.InvariantCulture) + Convert.ToString(rhs, System.Globalization.CultureInfo.InvariantCulture);
-
-        /// <summary>Boo's "==" on two boxed values.</summary>
-        public static bool EqualityOperator(object lhs, object rhs) => Equals(lhs, rhs);
-    }
-}
-
-namespace UnityScript.Lang
-{
-    public static class Extensions
-    {
-        public static int get_length(Array a) => a.Length;
-    }
-}
 
 namespace UnityStandardAssets.CrossPlatformInput
 {
