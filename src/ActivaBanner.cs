@@ -22,10 +22,9 @@ public class ActivaBanner : MonoBehaviour {
     }
     public virtual IEnumerator car()
     {
-        bool on = true;
         // s2 is static and shared by every instance, so no banner cycles until the first Start
         // delay sets it. s keeps the per-frame call from starting overlapping cycles.
-        if (!s && s2 == on) {
+        if (!s && s2) {
             s = true;
             A.SetActive(true);
             B.SetActive(false);

@@ -11,8 +11,7 @@ public class ActivaImagen : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 		// The image shows while any of selections 2, 3 or 4 is active.
-		bool xx = true;
-		if (INICIO.SelecUnity2 == xx ||INICIO.SelecUnity3 == xx || INICIO.SelecUnity4 == xx)
+		if (INICIO.SelecUnity2 ||INICIO.SelecUnity3 || INICIO.SelecUnity4)
 			a.SetActive (true);
 		else
 			a.SetActive (false);

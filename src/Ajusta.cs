@@ -13,10 +13,9 @@ public class Ajusta : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		bool i = true;
 		
 		// Slot 7 is hidden while recruiting or before Play1 has any value.
-		if (INICIO.Recluta == i || INICIO.Play1 == 0) {
+		if (INICIO.Recluta || INICIO.Play1 == 0) {
 			fo [7].SetActive (false);
 		} else {
 			fo [7].SetActive (true);

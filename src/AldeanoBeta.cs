@@ -41,7 +41,6 @@ public class AldeanoBeta : MonoBehaviour {
 	}
 	
 	public System.Collections.IEnumerator Start () {		
-		bool sii = true;
 		
 
 		
@@ -51,13 +50,13 @@ public class AldeanoBeta : MonoBehaviour {
 		// Global counters go up here and must go down by the same amounts on death or recall, or
 		// the villager counts drift.
 		INICIO.Play3 += 1;
-		if (AldeanoMaderero == sii)
+		if (AldeanoMaderero)
 			INICIO.Carp += 1;
 		
-		if (AldeanoRecolector == sii)
+		if (AldeanoRecolector)
 			INICIO.Reco+= 1;
 		
-		if (AldeanoMinero == sii)
+		if (AldeanoMinero)
 			INICIO.Min+= 1;
 		
 		EnergiaTemp = Energia;
@@ -76,17 +75,16 @@ public class AldeanoBeta : MonoBehaviour {
 		Analisis();
 		
 		// Archers stop 20 units further away, since the stopping range is 5 + Distancia.
-		if (Arquero == sii)
+		if (Arquero)
 			Distancia = 20;
 		}
 	
 	
 	public void Update() {
-		bool ld = true;
 		
 
 		
-		if (INICIO.HUIRstop == ld)
+		if (INICIO.HUIRstop)
 			StartCoroutine(Stope());
 		
 		// VelNul is either 0 or 1 and acts as a stop or go multiplier on speed.
@@ -136,7 +134,7 @@ public class AldeanoBeta : MonoBehaviour {
 				}
 			}
 			if (INICIO.ArbolTemporal2 != null) {					
-				if (AldeanoRecolector == ld ) {
+				if (AldeanoRecolector) {
 					ObjTemp = INICIO.ArbolTemporal2;
 					Corre = true;	
 				}
@@ -144,14 +142,14 @@ public class AldeanoBeta : MonoBehaviour {
 			if (INICIO.ArbolTemporal3 != null) {					
 				// AldeanoMIN chooses which ore a miner works: false means ArbolTemporal3 (Gold),
 				// true means ArbolTemporal4 (Gain).
-				if (AldeanoMinero == ld && INICIO.AldeanoMIN == false) {
+				if (AldeanoMinero && INICIO.AldeanoMIN == false) {
 					ObjTemp = INICIO.ArbolTemporal3;
 					Corre = true;	
 				}
 			}
 			
 			if (INICIO.ArbolTemporal4 != null) {					
-				if (AldeanoMinero == ld && INICIO.AldeanoMIN == ld) {
+				if (AldeanoMinero && INICIO.AldeanoMIN) {
 					ObjTemp = INICIO.ArbolTemporal4;
 					Corre = true;	
 				}
@@ -159,7 +157,7 @@ public class AldeanoBeta : MonoBehaviour {
 			if (INICIO.HUIRs == false){
 				if (ObjTemp != null) {
 					if (INICIO.AldeanoMIN == false) {
-						if (AldeanoMinero == ld) {
+						if (AldeanoMinero) {
 							// When storage is full, meaning AlmacenGeneral is at or below the
 							// stock, the villager idles and returns before any movement code runs.
 							if (INICIO.AlmacenGeneral <= INICIO.Gold && ObjTemp.tag == "Gold") {													
@@ -169,8 +167,8 @@ public class AldeanoBeta : MonoBehaviour {
 							}						
 						}
 					}
-					if (INICIO.AldeanoMIN == ld) {
-						if (AldeanoMinero == ld) {
+					if (INICIO.AldeanoMIN) {
+						if (AldeanoMinero) {
 							if (INICIO.AlmacenGeneral <= INICIO.Iron && ObjTemp.tag == "Gain") {													
 								Anix.SetInteger("Estados", 0);
 								VelNul = 0;												
@@ -178,14 +176,14 @@ public class AldeanoBeta : MonoBehaviour {
 							}						
 						}
 					}
-					if (AldeanoMaderero == ld) {
+					if (AldeanoMaderero) {
 						if (INICIO.AlmacenGeneral <= INICIO.Wood) {
 							Anix.SetInteger("Estados", 0);
 							VelNul = 0;									
 							return;
 						}
 					}
-					if (AldeanoRecolector == ld) {
+					if (AldeanoRecolector) {
 						if (INICIO.AlmacenGeneral <= INICIO.Baya) {
 							Anix.SetInteger("Estados", 0);
 							VelNul = 0;									
@@ -204,10 +202,10 @@ public class AldeanoBeta : MonoBehaviour {
 
 				VelNul = 0;	
 			} else {
-				if (ObjTemp != null && agent != null && agent.enabled == ld) {
+				if (ObjTemp != null && agent != null && agent.enabled) {
 					agent.destination = ObjTemp.transform.position;
 				}
-				if (Corre == ld && Golpea == false) {
+				if (Corre && Golpea == false) {
 					// Beyond 5 + Distancia the villager runs. Closer than that it faces the target
 					// and works, e.g. an archer works within 25.
 					if (Vector3.Distance(ObjTemp.transform.position,transform.position) >= 5 + Distancia) {				
@@ -247,13 +245,12 @@ public class AldeanoBeta : MonoBehaviour {
 	/// AldeanoMIN names).
 	/// </summary>
 	public void Analisis() {
-		bool kk = true;
 		// Each loop only assigns Obj for its own villager kind; the other loops are scans with no
 		// effect.
 		for (int i=0; i< INICIO.ObjetivoRecursos2.Length;i++) {
 			if (INICIO.ObjetivoRecursos2[i] != null) {		
 				if (Vector3.Distance(INICIO.ObjetivoRecursos2[i].transform.position, transform.position) < 50) {
-					if (AldeanoMaderero == kk)
+					if (AldeanoMaderero)
 						Obj = i;					
 				} 
 			}	
@@ -262,7 +259,7 @@ public class AldeanoBeta : MonoBehaviour {
 		for (int i=0; i< INICIO.ObjetivoRecursos.Length;i++) {
 			if (INICIO.ObjetivoRecursos[i] != null) {		
 				if (Vector3.Distance(INICIO.ObjetivoRecursos[i].transform.position, transform.position) < 50) {
-					if (AldeanoMinero == kk && INICIO.AldeanoMIN == kk)
+					if (AldeanoMinero && INICIO.AldeanoMIN)
 						Obj = i;					
 				}
 			}
@@ -271,7 +268,7 @@ public class AldeanoBeta : MonoBehaviour {
 		for (int i=0; i< INICIO.ObjetivoRecursos4.Length;i++) {
 			if (INICIO.ObjetivoRecursos4[i] != null) {		
 				if (Vector3.Distance(INICIO.ObjetivoRecursos4[i].transform.position, transform.position) < 50) {
-					if (AldeanoMinero == kk && INICIO.AldeanoMIN == false)
+					if (AldeanoMinero && INICIO.AldeanoMIN == false)
 						Obj = i;					
 				}
 			}
@@ -280,7 +277,7 @@ public class AldeanoBeta : MonoBehaviour {
 		for (int i=0; i< INICIO.ObjetivoRecursos3.Length;i++) {
 			if (INICIO.ObjetivoRecursos3[i] != null) {		
 				if (Vector3.Distance(INICIO.ObjetivoRecursos3[i].transform.position, transform.position) < 50) {
-					if (AldeanoRecolector == kk)
+					if (AldeanoRecolector)
 						Obj = i;					
 				} 
 			}
@@ -292,19 +289,19 @@ public class AldeanoBeta : MonoBehaviour {
 		
 		
 		// Miners read ObjetivoRecursos when AldeanoMIN is true, and ObjetivoRecursos4 otherwise.
-		if (AldeanoMinero == kk) {
-			if (INICIO.AldeanoMIN == kk)
+		if (AldeanoMinero) {
+			if (INICIO.AldeanoMIN)
 				ObjTemp = INICIO.ObjetivoRecursos[Obj];
 			
 			if (INICIO.AldeanoMIN == false)	
 				ObjTemp = INICIO.ObjetivoRecursos4[Obj];
 		}
 		
-		if (AldeanoMaderero  == kk) {
+		if (AldeanoMaderero) {
 			ObjTemp = INICIO.ObjetivoRecursos2[Obj];
 		}
 		
-		if (AldeanoRecolector == kk)
+		if (AldeanoRecolector)
 			ObjTemp = INICIO.ObjetivoRecursos3[Obj];
 		
 		if (ObjTemp != null)
@@ -323,8 +320,7 @@ public class AldeanoBeta : MonoBehaviour {
 	/// the counters changing twice before Destroy finishes.
 	/// </summary>
 	public void OnTriggerStay(Collider c) {		
-		bool yoo = true;
-		if (INICIO.HUIRs == yoo) {
+		if (INICIO.HUIRs) {
 			if (c.name == "CargaPlayers") {
 				if (name == "Aldeano Carpintero(Clone)") {
 					if (OKs == false) {
@@ -364,12 +360,11 @@ public class AldeanoBeta : MonoBehaviour {
 	/// next search. The object must be tagged Target.
 	/// </summary>
 	public void OnTriggerEnter(Collider c) {	
-		bool oi =true;
 		/////RECURSOS//////
 		if (c.tag == "Gain" && ObjTemp != null) {
-			if (INICIO.AldeanoMIN == oi) {
+			if (INICIO.AldeanoMIN) {
 				if (gameObject.tag == "Target" && Selec == false) {				
-					if (AldeanoMinero == oi) {
+					if (AldeanoMinero) {
 						ObjTemp = c.gameObject;	
 						transform.LookAt(ObjTemp.transform);							
 						Quaternion rotx = transform.rotation;
@@ -393,7 +388,7 @@ public class AldeanoBeta : MonoBehaviour {
 		if (c.tag == "Gold" && ObjTemp != null) {
 			if (INICIO.AldeanoMIN == false) {
 				if (gameObject.tag == "Target" && Selec == false) {				
-					if (AldeanoMinero == oi) {
+					if (AldeanoMinero) {
 						ObjTemp = c.gameObject;	
 						transform.LookAt(ObjTemp.transform);							
 						Quaternion rotx = transform.rotation;
@@ -416,7 +411,7 @@ public class AldeanoBeta : MonoBehaviour {
 		/////RECURSOS//////
 		if (c.tag == "Madera" && ObjTemp != null) {
 			if (gameObject.tag == "Target" && Selec == false) {				
-				if (AldeanoMaderero == oi) {
+				if (AldeanoMaderero) {
 					ObjTemp = c.gameObject;	
 					transform.LookAt(ObjTemp.transform);						
 					Quaternion rotx = transform.rotation;
@@ -438,7 +433,7 @@ public class AldeanoBeta : MonoBehaviour {
 		/////RECURSOS//////
 		if (c.tag == "Bayas" && ObjTemp != null) {
 			if (gameObject.tag == "Target" && Selec == false) {				
-				if (AldeanoRecolector == oi) {
+				if (AldeanoRecolector) {
 					ObjTemp = c.gameObject;	
 					transform.LookAt(ObjTemp.transform);					
 
@@ -481,13 +476,13 @@ public class AldeanoBeta : MonoBehaviour {
 				GameObject clon;
 				clon = Instantiate(EXPLO, gameObject.transform.position, rot) as GameObject;
 				
-				if (AldeanoMaderero == oi)
+				if (AldeanoMaderero)
 					INICIO.Carp -= 1;
 				
-				if (AldeanoRecolector == oi)
+				if (AldeanoRecolector)
 					INICIO.Reco -= 1;
 				
-				if (AldeanoMinero == oi)
+				if (AldeanoMinero)
 					INICIO.Min -= 1;
 				INICIO.Play3 -= 1;	
 

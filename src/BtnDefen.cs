@@ -17,14 +17,13 @@ public class BtnDefen : MonoBehaviour {
 
     void Update()
     {
-        bool V = true;
 
         // A paused group shows Play and hides Stop, so exactly one of the pair is active each
         // frame.
         if (gameObject.name == "Stop (1)")
         {
 
-            if (INICIO.GrupoPausa1 == V)
+            if (INICIO.GrupoPausa1)
             {
                 Stop.SetActive(false);
                 Play.SetActive(true);
@@ -40,7 +39,7 @@ public class BtnDefen : MonoBehaviour {
         if (gameObject.name == "Stop (2)")
         {
 
-            if (INICIO.GrupoPausa2 == V)
+            if (INICIO.GrupoPausa2)
             {
                 Stop.SetActive(false);
                 Play.SetActive(true);
@@ -55,7 +54,7 @@ public class BtnDefen : MonoBehaviour {
 
         if (gameObject.name == "Stop (3)")
         {
-            if (INICIO.GrupoPausa3 == V)
+            if (INICIO.GrupoPausa3)
             {
                 Stop.SetActive(false);
                 Play.SetActive(true);
@@ -72,7 +71,7 @@ public class BtnDefen : MonoBehaviour {
         if (gameObject.name == "Stop (4)")
         {
 
-            if (INICIO.GrupoPausa4 == V)
+            if (INICIO.GrupoPausa4)
             {
                 Stop.SetActive(false);
                 Play.SetActive(true);

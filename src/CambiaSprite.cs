@@ -17,7 +17,6 @@ public class CambiaSprite : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        bool V = true;
 
 
         // On "-" and "HUIR", index 0 is the false state and index 1 the true state.
@@ -30,7 +29,7 @@ public class CambiaSprite : MonoBehaviour {
 
             }
 
-            if (INICIO.Recluta == V)
+            if (INICIO.Recluta)
             {
                 gameObject.GetComponent<Image>().sprite = Sprites[1];
 
@@ -47,7 +46,7 @@ public class CambiaSprite : MonoBehaviour {
 
             }
 
-            if (INICIO.HUIRs == V)
+            if (INICIO.HUIRs)
             {
                 gameObject.GetComponent<Image>().sprite = Sprites[1];
 

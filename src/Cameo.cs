@@ -14,9 +14,8 @@ public class Cameo : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        bool V = true;
 
-        if (INICIO.Carg == V)
+        if (INICIO.Carg)
         {
             Cam.SetActive(true);
 

@@ -59,9 +59,8 @@ public class Conexion : MonoBehaviour
             // first return straight away until the wait ends.
             StartCoroutine(conect());
 
-            bool V = true;
 
-            if (Reini == V)
+            if (Reini)
             {
                 // Conect sets Reini, which forces an extra check on the next frame whatever the
                 // timer is doing.

@@ -43,14 +43,13 @@ public class ConstrucPlayer : MonoBehaviour {
     // Use this for initialization
    IEnumerator Start () {
 
-        bool V = true;
 
         // Every building is set to height 4.4, keeping its x and z.
         this.gameObject.transform.position = new Vector3(this.gameObject.transform.position.x, 4.4f, this.gameObject.transform.position.z);
 
         INICIO.Play21 += 1;
 
-        if (Edificio == V)
+        if (Edificio)
         {
 
                 // Buildings get 25 extra energy per city-centre level plus one; other objects get
@@ -78,12 +77,11 @@ public class ConstrucPlayer : MonoBehaviour {
 
 	void Update () {
 
-        bool V = true;
 
 
         // Only the object named "CargaPlayers" takes the MEJOR bonus, and it clears the flag so
         // the bonus is applied once.
-        if (INICIO.MEJOR == V && this.gameObject.name == "CargaPlayers")
+        if (INICIO.MEJOR && this.gameObject.name == "CargaPlayers")
         {
 
             Energia = Energia + (175 * (INICIO.CENTROCIUDAD + 1));
@@ -102,7 +100,7 @@ public class ConstrucPlayer : MonoBehaviour {
             BarraTodo.SetActive(false);
         }
 
-        if (INICIO.Reset == V)
+        if (INICIO.Reset)
         {
 
 

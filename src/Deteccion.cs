@@ -29,7 +29,6 @@ public class Deteccion : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider c)
     {
-        bool flag = true;
 
         if (!d)
         {
@@ -42,7 +41,7 @@ public class Deteccion : MonoBehaviour
                         // The impact effect is spawned only when Party is assigned, but the
                         // projectile is destroyed either way.
                         GameObject gameObject = (GameObject)Instantiate((UnityEngine.Object)Party, this.gameObject.transform.position, this.rot);
-                        this.d = flag;
+                        this.d = true;
                     }
                     Destroy(this.gameObject);
                 }
@@ -56,7 +55,7 @@ public class Deteccion : MonoBehaviour
                     if ((UnityEngine.Object)this.Party != (UnityEngine.Object)null)
                     {
                         GameObject gameObject = (GameObject)Instantiate((UnityEngine.Object)this.Party, this.gameObject.transform.position, this.rot);
-                        this.d = flag;
+                        this.d = true;
                     }
                     Destroy(this.gameObject);
                 }

@@ -22,8 +22,7 @@ public class Door_enter : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool W = true;
-		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor == W) {
+		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor) {
 			// The name is "Spawn_Point_0" plus N, so N=12 looks up "Spawn_Point_012". With no
 			// match, the player goes to the origin.
 			if (GameObject.Find(("Spawn_Point_0" + N))) {
@@ -53,13 +52,12 @@ public class Door_enter : MonoBehaviour {
 	}
 
 	public virtual void OnGUI () {
-		bool U = true;
-		if (drawGUI == U) {
+		if (drawGUI) {
 			// The label starts at about 43% of width and 45% of height, e.g. x≈835 on a 1920-wide
 			// screen.
 			GUI.Label(new Rect((float)(Screen.width / 2.3f), (float)(Screen.height / 2.2f), (float)1024, (float)768), "[E] Enter", style);
 		}
-		if (drawGUIloading == U) {
+		if (drawGUIloading) {
 			GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), loadscreen);
 		}
 	}

@@ -21,8 +21,7 @@ public class Door_enter_climb_teleport : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool L = true;
-		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor == L) {
+		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor) {
 			// The name is "Spawn_Point_0" plus N, e.g. N=3 gives "Spawn_Point_03". A missing point
 			// sends the player to the origin.
 			if (GameObject.Find(("Spawn_Point_0" + N))) {
@@ -51,8 +50,7 @@ public class Door_enter_climb_teleport : MonoBehaviour {
 	}
 
 	public virtual void OnGUI () {
-		bool L = true;
-		if (drawGUI == L) {
+		if (drawGUI) {
 			// Shown only while a Player-tagged collider is inside the trigger.
 			GUI.Label(new Rect((float)(Screen.width / 2.3f), (float)(Screen.height / 2.2f), (float)1024, (float)768), "[E] Climb", style);
 		}

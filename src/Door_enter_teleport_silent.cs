@@ -19,8 +19,7 @@ public class Door_enter_teleport_silent : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool Y = true;
-		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor == Y) {
+		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor) {
 			// The spawn name is "Spawn_Point_0" plus N. If it is not found, the player is placed
 			// at the origin.
 			if (GameObject.Find(("Spawn_Point_0" + N))) {
@@ -47,8 +46,7 @@ public class Door_enter_teleport_silent : MonoBehaviour {
 	}
 
 	public virtual void OnGUI () {
-		bool W = true;
-		if (drawGUI == W) {
+		if (drawGUI) {
 			GUI.Label(new Rect((float)(Screen.width / 2.3f), (float)(Screen.height / 2.2f), (float)1024, (float)768), "[E] Enter", style);
 		}
 	}

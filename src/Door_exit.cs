@@ -22,8 +22,7 @@ public class Door_exit : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool P = true;
-		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor == P) {
+		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor) {
 			// N=12 looks up "Spawn_Point_012". With no match, the player is set to the origin
 			// before the load.
 			if (GameObject.Find(("Spawn_Point_0" + N))) {
@@ -53,11 +52,10 @@ public class Door_exit : MonoBehaviour {
 	}
 
 	public virtual void OnGUI () {
-		bool W = true;
-		if (drawGUI == W) {
+		if (drawGUI) {
 			GUI.Label(new Rect((float)(Screen.width / 2.3f), (float)(Screen.height / 2.2f), (float)1024, (float)768), "[E] Exit", style);
 		}
-		if (drawGUIloading == W) {
+		if (drawGUIloading) {
 			GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), loadscreen);
 		}
 	}

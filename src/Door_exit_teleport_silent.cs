@@ -19,8 +19,7 @@ public class Door_exit_teleport_silent : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool W = true;
-		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor == W) {
+		if (Input.GetKeyDown (KeyCode.E) && InFrontOfTheDoor) {
 			// The spawn name is "Spawn_Point_0" plus N. If it is not found, the player is placed
 			// at the origin.
 			if (GameObject.Find(("Spawn_Point_0" + N))) {
@@ -47,8 +46,7 @@ public class Door_exit_teleport_silent : MonoBehaviour {
 	}
 
 	public virtual void OnGUI () {
-		bool U = true;
-		if (drawGUI == U) {
+		if (drawGUI) {
 			GUI.Label(new Rect((float)(Screen.width / 2.3f), (float)(Screen.height / 2.2f), (float)1024, (float)768), "[E] Exit", style);
 		}
 	}

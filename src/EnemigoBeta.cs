@@ -39,7 +39,6 @@ public class EnemigoBeta : MonoBehaviour
 
     public IEnumerator Start()
     {
-        bool flag = true;
         this.agent = this.GetComponent<NavMeshAgent>();
         // Energy scales in steps of five levels because of integer division. With base 5, NIVEL 0
         // to 4 gives 5, NIVEL 5 to 9 gives 10, NIVEL 10 gives 15.
@@ -78,23 +77,22 @@ public class EnemigoBeta : MonoBehaviour
         // Distancia stays 0 until after this wait, so melee units keep 0 and stop within 6 units.
         yield return (object)new WaitForSeconds(0.04f);
         this.Analisis();
-        if (ArqueroTorre == flag)
+        if (ArqueroTorre)
             Distancia = (int)50;
-        if (Arquero == flag)
+        if (Arquero)
             Distancia = (int)20;
-        if (Catapulta == flag)
+        if (Catapulta)
             Distancia = (int)50;
-        if (Cannon == flag)
+        if (Cannon)
             Distancia = (int)40;
     }
 
     public void Update()
     {
-        bool flag = true;
         // VelNul is 0 or 1 and gates movement. The agent keeps its path but moves only while
         // VelNul is 1.
         agent.speed = Vel * VelNul;
-        if (INICIO.SelecUnity == flag)
+        if (INICIO.SelecUnity)
             OBJETIVO.SetActive(true);
         else
             OBJETIVO.SetActive(false);
@@ -108,7 +106,7 @@ public class EnemigoBeta : MonoBehaviour
         Quaternion quaternion2;
         // While units are selectable the OBJETIVO collider is made 6 tall, and otherwise 2.
         if ((UnityEngine.Object)this.OBJETIVO != (UnityEngine.Object)null && (UnityEngine.Object)(BoxCollider)this.OBJETIVO.GetComponent(typeof(BoxCollider)) != (UnityEngine.Object)null)
-            if (INICIO.SelecUnity == flag)
+            if (INICIO.SelecUnity)
             {
                 del = (int)6;
                 size = ((BoxCollider)this.OBJETIVO.GetComponent(typeof(BoxCollider))).size;
@@ -126,13 +124,13 @@ public class EnemigoBeta : MonoBehaviour
                 Vector3 vector40;
                 ((BoxCollider)this.OBJETIVO.GetComponent(typeof(BoxCollider))).size = vector40 = vector30;
             }
-        if (EnergiaConstruccion.Atacado == flag)
+        if (EnergiaConstruccion.Atacado)
         {
             Vision = 100;
             INICIO.Vision = 1000;
         }
         // Nothing below runs during a reset or once energy is spent, so the unit freezes in place.
-        if (INICIO.Reset == flag || (double) this.Energia <= 0.0)
+        if (INICIO.Reset || (double) this.Energia <= 0.0)
             return;
         // When the target has been destroyed, the unit idles and picks a new random player target
         // in the same frame.
@@ -146,7 +144,7 @@ public class EnemigoBeta : MonoBehaviour
         else if ((double) Vector3.Distance(this.ObjTemp.transform.position, this.transform.position) <= (double) (Vision + INICIO.Vision))
         {
             this.agent.destination = this.ObjTemp.transform.position;
-            if (this.Corre == flag)
+            if (this.Corre)
             {
                 // This uses a 6-unit margin over the type range. For example, an archer with
                 // Distancia 20 walks while 26 or more units away and attacks when closer.
@@ -157,7 +155,7 @@ public class EnemigoBeta : MonoBehaviour
                 }
                 // Units flagged NoAnda do not chase an out-of-range target. They stop and retarget
                 // instead.
-                if ((double) Vector3.Distance(this.ObjTemp.transform.position, this.transform.position) >= (double) (6 + this.Distancia) && this.NoAnda == flag)
+                if ((double) Vector3.Distance(this.ObjTemp.transform.position, this.transform.position) >= (double) (6 + this.Distancia) && this.NoAnda)
                 {
                     this.Anix.SetInteger("Estados", 0);
                     this.VelNul = 0;
@@ -167,7 +165,7 @@ public class EnemigoBeta : MonoBehaviour
                 }
                 // Cannons and catapults within 20 units go idle instead of attacking, which gives
                 // them a minimum range.
-                if ((Cannon == flag || Catapulta == flag) && (double) Vector3.Distance(this.ObjTemp.transform.position, this.transform.position) < 20.0)
+                if ((Cannon || Catapulta) && (double) Vector3.Distance(this.ObjTemp.transform.position, this.transform.position) < 20.0)
                 {
                     this.Anix.SetInteger("Estados", 0);
                     this.VelNul = 0;
@@ -204,28 +202,26 @@ public class EnemigoBeta : MonoBehaviour
 
     public virtual void Analisis()
     {
-        bool flag = true;
         // Selec is always false when Analisis ends, so every call here rolls a fresh random index
         // in [0, DenominacionPlayer). That index must be a valid slot of INICIO.ObjetivoPlayer.
         if (!this.Selec)
             this.Obj = Random.Range(0, INICIO.DenominacionPlayer);
-        this.Corre = flag;
+        this.Corre = true;
         this.ObjTemp = INICIO.ObjetivoPlayer[this.Obj];
         this.Selec = false;
         // INICIO.AnalizaEnemigos is cleared after the first caller, so only one enemy per raise
         // starts the delayed retarget.
-        if (INICIO.AnalizaEnemigos == flag)
+        if (INICIO.AnalizaEnemigos)
             this.StartCoroutine(this.EsperaDistancia());
         INICIO.AnalizaEnemigos = false;
         this.agent.obstacleAvoidanceType = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
         this.Selec = false;
         this.Respuesta = false;
-        this.Corre = flag;
+        this.Corre = true;
     }
 
     public virtual void OnTriggerEnter(Collider c)
     {
-        bool flag = true;
         if (c.tag == "Target" && (UnityEngine.Object)this.ObjTemp != (UnityEngine.Object)null && this.gameObject.tag == "Finish" && !Selec)
             this.ObjTemp = c.gameObject;
         // The first Target contact takes over the chase target. Contacto is never cleared, so this
@@ -233,7 +229,7 @@ public class EnemigoBeta : MonoBehaviour
         if (!this.Contacto && c.tag == "Target")
         {
             this.ObjTemp = c.gameObject;
-            this.Contacto = flag;
+            this.Contacto = true;
         }
         if (c.name == "ARMA" || c.name == "ARMABolaEXP(Clone)" || c.name == "ARMAFlecha" || c.name == "ARMAFlecha2" || c.name == "ARMAFlechaT")
         {
@@ -262,7 +258,7 @@ public class EnemigoBeta : MonoBehaviour
                     // cleared again in Analisis.
                     if (!this.Respuesta)
                     {
-                        this.Respuesta = flag;
+                        this.Respuesta = true;
                         this.ObjTemp = c.gameObject;
                         this.transform.LookAt(this.ObjTemp.transform);
                         num1 = 0;
@@ -280,7 +276,7 @@ public class EnemigoBeta : MonoBehaviour
                     }
                     this.Energia = this.Energia - 1f - (float)INICIO.Sword;
                 }
-                BarraTodo.SetActive(flag);
+                BarraTodo.SetActive(true);
                 // The bar scale is the remaining fraction of energy, for example 7 of 10 gives x =
                 // 0.7. It can go negative before the death branch runs.
                 num3 = this.Energia / EnergiaTemp;
@@ -298,7 +294,7 @@ public class EnemigoBeta : MonoBehaviour
                 if ((double) this.Energia <= 0.0)
                 {
                     this.Energia = 0.0f;
-                    this.Muerto = flag;
+                    this.Muerto = true;
                     INICIO.ENEMIGOS = --INICIO.ENEMIGOS;
                     gameObject = (GameObject)Instantiate((UnityEngine.Object)this.EXPLO, this.gameObject.transform.position, this.rot);
                     INICIO.ENEMIGOSRestar = --INICIO.ENEMIGOSRestar;

@@ -26,8 +26,7 @@ public class GUIAppear : MonoBehaviour {
 	}
 
 	public virtual void OnGUI () {
-		bool P = true;
-		if (guiShow == P) {
+		if (guiShow) {
 			GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), riddle);
 		}
 	}

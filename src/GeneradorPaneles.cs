@@ -13,8 +13,7 @@ public class GeneradorPaneles:MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool b = true;
-		if(INI.Instanciado == b)
+		if(INI.Instanciado)
 		{
 			// Spawns one panel at this object's position, then clears the flag so only one copy
 			// appears per request.

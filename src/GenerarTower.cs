@@ -14,10 +14,9 @@ public class GenerarTower : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-        bool z = true;
              // The first matching marker to run Update clears GeneTOWER, so markers updated later
              // in the same frame see false and one raise spawns only one tower.
-             if(INICIO.GeneTOWER == z) {
+             if(INICIO.GeneTOWER) {
             if (gameObject.name == "Tower (1)" && INICIO.TORRE1 == 0) {
                 INICIO.TORRE1 = 1; INICIO.GeneTOWER = false;
                 GameObject O3DServer = ((GameObject)GameObject.Instantiate(TORRE, gameObject.transform.position, rot));
@@ -44,7 +43,7 @@ public class GenerarTower : MonoBehaviour {
          // Buildings follow the same claim-once rule and also need their unlock counter to be at
          // least 1. If no marker qualifies, GeneTOWER2 stays raised and is checked again every
          // frame.
-         if (INICIO.GeneTOWER2 == z) {
+         if (INICIO.GeneTOWER2) {
             if (gameObject.name == "ALMACEN" && INICIO.Almacx == 0 && INICIO.ALMACEN >= 1){
                 INICIO.Almacx = 1; INICIO.GeneTOWER2 = false;
                 GameObject O3DServer4 = ((GameObject)GameObject.Instantiate(TORRE, gameObject.transform.position, rot));

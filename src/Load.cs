@@ -23,16 +23,14 @@ public class Load : MonoBehaviour {
     }
     public virtual void Update()
     {
-        bool on = true;
-        if (LOAD == on) StartCoroutine(carga());
+        if (LOAD) StartCoroutine(carga());
     }
     public virtual IEnumerator carga()
     {
-        bool on = true;
         INICIO.Cargar = true;
         yield return new WaitForSeconds(1f);
         // HD true picks the smaller 568x319 full-screen resolution, false the 1136x639 one.
-        if (INICIO.HD == on) Screen.SetResolution(568, 319, true);
+        if (INICIO.HD) Screen.SetResolution(568, 319, true);
         if (!INICIO.HD) Screen.SetResolution(1136, 639, true);
         yield return new WaitForSeconds(0.1f);
         Carg.SetActive(true);

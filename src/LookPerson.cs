@@ -20,9 +20,8 @@ public LookPerson (){	Vision = 35;	}
 	}
 	
 	public virtual void Update () {
-		bool active = true;
 		// When AnalizaEnemigos is set, the animator is turned off and a new target is picked.
-		if(INICIO.AnalizaEnemigos==active)
+		if(INICIO.AnalizaEnemigos)
 		{
 		((Animator) GetComponent(typeof(Animator))).enabled = false;
 		Analisis();
@@ -37,7 +36,7 @@ public LookPerson (){	Vision = 35;	}
 		// A target within Vision units gets faced, animated, and shot at.
 		transform.LookAt(ObjTemp.transform);
 		((Animator) GetComponent(typeof(Animator))).enabled = true;
-		if(Shot==active)StartCoroutine(Lanzando());
+		if(Shot)StartCoroutine(Lanzando());
 		}
 		else
 		{
@@ -48,11 +47,10 @@ public LookPerson (){	Vision = 35;	}
 	}
 public virtual void Analisis ()
 {
-bool active = true;
 // The range's upper bound is exclusive, so Obj runs from 0 to DenominacionPlayer-1.
 Obj = Random.Range(0,INICIO.DenominacionPlayer);
 ObjTemp = INICIO.ObjetivoPlayer[Obj];
-if(INICIO.AnalizaEnemigos==active)StartCoroutine(EsperaDistancia());
+if(INICIO.AnalizaEnemigos)StartCoroutine(EsperaDistancia());
 
 // The flag is cleared after the first enemy reads it, so later enemies in the same frame skip the
 // delayed retarget.

@@ -32,9 +32,8 @@ public class MENUOn : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool z = true;
 		// Until bet is true, Update leaves both panels alone.
-		if (bet == z) {
+		if (bet) {
 			if (INICIO.MiPlayerON == "-") {
 					Names.SetActive(true);
 					StartBTN.SetActive(false);

@@ -17,9 +17,8 @@ public class Moves : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		bool U = true;
 		// There is no movement while INICIO.CIUDADELA is true.
-		if (INICIO.CIUDADELA == U) {
+		if (INICIO.CIUDADELA) {
 			return;
 		}
 		if (ctrl != null) {

@@ -26,13 +26,12 @@ public class PuntoCPlayer:MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool b = true;
 		if(object.Equals(INI.SalvarRank, true)) 
 		{
 			INI.SalvarRank = false;
 			Save();
 		}
-		if(INI.CargarName == b)
+		if(INI.CargarName)
 		{
 			INI.CargarName = false;
 			this.Load();

@@ -27,12 +27,11 @@ public class PuntoControlS : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        bool flag = true;
-        if (INICIO.Salvar == flag)
+        if (INICIO.Salvar)
         {
             this.Save();
         }
-        if (INICIO.Cargar == flag)
+        if (INICIO.Cargar)
         {
             this.Load();
         }

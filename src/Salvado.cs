@@ -10,9 +10,8 @@ public GameObject Save;
 	void Update () {
 		
 		//NOTAS ZONA SALVADO
-		bool Confirma = true;
 	    // Marker is visible exactly while INIs.Nuevo is true.
-	    if (INIs.Nuevo == Confirma)
+	    if (INIs.Nuevo)
             Save.SetActive(true);
 		else Save.SetActive(false);	
 

@@ -33,8 +33,7 @@ public class ToquGene : MonoBehaviour
 			
     public virtual void Update()
     {
-		bool r= true;
-		if (INICIO.CIUDADELA == r) return;
+		if (INICIO.CIUDADELA) return;
 		
 		if (Input.touchCount > 0 )
 		{

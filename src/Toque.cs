@@ -51,17 +51,16 @@ public class Toque : MonoBehaviour
 			
     public virtual void Update()
     {
-		bool ld = true;
 		// The NoToca blocker is shown only while zoom is off; while zoom is on, Update does
 		// nothing more.
 		if (INICIO.ZOOM== false)NoToca.SetActive(true); else NoToca.SetActive(false);
-		if (INICIO.ZOOM== ld) return;		
+		if (INICIO.ZOOM) return;		
 		// While the Centros panel is open, taps are ignored, so no target can be picked through
 		// the panel.
-		if (INICIO.Centros== ld) CENTROS.SetActive(true); else
+		if (INICIO.Centros) CENTROS.SetActive(true); else
 		{
 			CENTROS.SetActive(false);
-			if (INICIO.CIUDADELA== ld) return;
+			if (INICIO.CIUDADELA) return;
 			// Only the first touch is read, and never while zoom.jq is set.
 			if (Input.touchCount > 0 && zoom.jq == false) 
 			{
@@ -83,7 +82,7 @@ public class Toque : MonoBehaviour
 					{
 						// The modes are checked in order and each match returns, so one tap sets
 						// at most one target.
-						if (INICIO.SelecUnity ==ld) if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Finish")
+						if (INICIO.SelecUnity) if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Finish")
 						{
 							Mover2 = true;
 							INICIO.ObjetivoTemporal = hit.collider.gameObject;
@@ -100,7 +99,7 @@ public class Toque : MonoBehaviour
 						}
 						
 						
-						if (INICIO.SelecUnity2 ==ld)if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Madera")
+						if (INICIO.SelecUnity2)if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Madera")
 						{
 							Mover2 = true;
 							INICIO.ArbolTemporal = hit.collider.gameObject;
@@ -108,7 +107,7 @@ public class Toque : MonoBehaviour
 							StartCoroutine(resetea());
 							return;
 						}
-						if (INICIO.SelecUnity3 ==ld)if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Bayas")
+						if (INICIO.SelecUnity3)if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Bayas")
 						{
 							Mover2 = true;
 							INICIO.ArbolTemporal2 = hit.collider.gameObject;
@@ -119,7 +118,7 @@ public class Toque : MonoBehaviour
 						
 						// Gold is picked only while stock is below the shared cap AlmacenGeneral,
 						// so full storage sends nobody.
-						if (INICIO.SelecUnity4 ==ld)if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Gold" && INICIO.Gold<INICIO.AlmacenGeneral)
+						if (INICIO.SelecUnity4)if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Gold" && INICIO.Gold<INICIO.AlmacenGeneral)
 						{
 							Mover2 = true;
 							INICIO.ArbolTemporal3 = hit.collider.gameObject;
@@ -131,7 +130,7 @@ public class Toque : MonoBehaviour
 							return;
 						}
 						
-						if (INICIO.SelecUnity5 ==ld) if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Gain" && INICIO.Iron<INICIO.AlmacenGeneral)
+						if (INICIO.SelecUnity5) if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Gain" && INICIO.Iron<INICIO.AlmacenGeneral)
 						{
 							Mover2 = true;
 							INICIO.ArbolTemporal4 = hit.collider.gameObject;
@@ -140,7 +139,7 @@ public class Toque : MonoBehaviour
 							StartCoroutine(resetea());
 							return;
 						}
-						if (INICIO.SelecConst ==ld)if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Target")
+						if (INICIO.SelecConst)if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.tag == "Target")
 						{
 							Mover2 = true;
 							INICIO.SelecConst = false;
@@ -148,14 +147,14 @@ public class Toque : MonoBehaviour
 						}
 						// While any GenePlay flag is set, or a target was just taken (Mover2),
 						// floor taps are dropped until resetea clears them.
-						if (INICIO.GenePlay ==ld) return;
+						if (INICIO.GenePlay) return;
 						// GenePlay2 appears twice in this test; the second test adds nothing.
-						if (INICIO.GenePlay2 ==ld || INICIO.GenePlay5 ==ld || INICIO.GenePlay2 ==ld || INICIO.GenePlay3 ==ld || INICIO.GenePlay4 ==ld) return;
-						if (Mover2 ==ld) return;
+						if (INICIO.GenePlay2 || INICIO.GenePlay5 || INICIO.GenePlay2 || INICIO.GenePlay3 || INICIO.GenePlay4) return;
+						if (Mover2) return;
 						if (Input.GetTouch(0).tapCount == 1 && hit.collider.gameObject.name == "FLOOR")
 						{
 							if (Input.GetTouch(0).phase == TouchPhase.Began && Mover == false) return;
-							if (Input.GetTouch(0).phase == TouchPhase.Moved && Mover == ld) return;
+							if (Input.GetTouch(0).phase == TouchPhase.Moved && Mover) return;
 							if (Input.GetTouch(0).phase == TouchPhase.Ended)
 							{
 							}
