@@ -219,15 +219,11 @@ public class AldeanoBeta : MonoBehaviour {
 						// Setting the quaternion x and z to zero keeps only the yaw after LookAt,
 						// so the villager does not tilt toward targets that are higher or lower.
 						Quaternion rotx = transform.rotation;
-						float 	xxx ;	
-						int x =0;
-						rotx.x = xxx = (x);
+						rotx.x = 0;
 						transform.rotation = rotx;
 						
 						Quaternion rotz = transform.rotation;
-						float zzz;	
-						int z =0;
-						rotz.z = zzz = (z);
+						rotz.z = 0;
 						transform.rotation = rotz;						
 						//QUIETO//
 						Anix.SetInteger ("Estados", 2);
@@ -368,15 +364,11 @@ public class AldeanoBeta : MonoBehaviour {
 						ObjTemp = c.gameObject;	
 						transform.LookAt(ObjTemp.transform);							
 						Quaternion rotx = transform.rotation;
-						float 	xxx ;	
-						int x =0;
-						rotx.x = xxx = (x);
+						rotx.x = 0;
 						transform.rotation = rotx;
 						
 						Quaternion rotz = transform.rotation;
-						float zzz;	
-						int z =0;
-						rotz.z = zzz = (z);
+						rotz.z = 0;
 						transform.rotation = rotz;
 						Selec = true;
 					}	
@@ -392,15 +384,11 @@ public class AldeanoBeta : MonoBehaviour {
 						ObjTemp = c.gameObject;	
 						transform.LookAt(ObjTemp.transform);							
 						Quaternion rotx = transform.rotation;
-						float 	xxx ;	
-						int x =0;
-						rotx.x = xxx = (x);
+						rotx.x = 0;
 						transform.rotation = rotx;
 						
 						Quaternion rotz = transform.rotation;
-						float zzz;	
-						int z =0;
-						rotz.z = zzz = (z);
+						rotz.z = 0;
 						transform.rotation = rotz;
 						Selec = true;
 					}	
@@ -415,15 +403,11 @@ public class AldeanoBeta : MonoBehaviour {
 					ObjTemp = c.gameObject;	
 					transform.LookAt(ObjTemp.transform);						
 					Quaternion rotx = transform.rotation;
-					float 	xxx ;	
-					int x =0;
-					rotx.x = xxx = (x);
+					rotx.x = 0;
 					transform.rotation = rotx;
 					
 					Quaternion rotz = transform.rotation;
-					float zzz;	
-					int z =0;
-					rotz.z = zzz =  (z);
+					rotz.z = 0;
 					transform.rotation = rotz;
 					Selec = true;
 				}	
@@ -438,15 +422,11 @@ public class AldeanoBeta : MonoBehaviour {
 					transform.LookAt(ObjTemp.transform);					
 
 					Quaternion rotx = transform.rotation;
-					float 	xxx ;	
-					int x =0;
-					rotx.x = xxx = (x);
+					rotx.x = 0;
 					transform.rotation = rotx;
 					
 					Quaternion rotz = transform.rotation;
-					float zzz;	
-					int z =0;
-					rotz.z = zzz = (z);
+					rotz.z = 0;
 					transform.rotation = rotz;
 					Selec = true;
 				}	
@@ -466,10 +446,9 @@ public class AldeanoBeta : MonoBehaviour {
 			Energia -= 1;
 			BarraTodo.SetActive (true);
 			// The health bar scale is current energy over starting energy, e.g. 3/5 gives 0.6.
-			float xxss = Energia / EnergiaTemp ;	
-			Vector3 xx = Barra.transform.localScale;			
-			xx.x = xxss ;
-			Barra.transform.localScale = xx;
+			Vector3 scale = Barra.transform.localScale;			
+			scale.x = Energia / EnergiaTemp;
+			Barra.transform.localScale = scale;
 
 			// Death undoes the counters added in Start, except DenominacionPlayer.
 			if (Energia <= 0) {
@@ -496,15 +475,11 @@ public class AldeanoBeta : MonoBehaviour {
 					ObjTemp = c.gameObject;	
 					transform.LookAt(ObjTemp.transform);					
 					Quaternion rotx = transform.rotation;
-					float 	xxx ;	
-					int x =0;
-					rotx.x = xxx = (x);
+					rotx.x = 0;
 					transform.rotation = rotx;
 					
 					Quaternion rotz = transform.rotation;
-					float zzz;	
-					int z =0;
-					rotz.z = zzz = (z);
+					rotz.z = 0;
 					transform.rotation = rotz;
 				}
 			}			

@@ -7,11 +7,9 @@ public class Barra : MonoBehaviour {
 	public void Start () {
 		// Clears the load operation left from a previous scene so the bar starts empty.
 		INICIO.async = null;		
-		int x =0;
-		Vector3 rotx = transform.localScale;
-		float 	xxx ;	
-		rotx.x = xxx =  x;
-		transform.localScale = rotx;
+		Vector3 scale = transform.localScale;
+		scale.x = 0;
+		transform.localScale = scale;
 	}
 	
 	// Update is called once per frame
@@ -26,11 +24,9 @@ public class Barra : MonoBehaviour {
 				Fondos.SetActive (false);				
 			}			
 			// The bar width follows load progress directly, from 0 to 1.
-			float xxss =  INICIO.async.progress;
-			Vector3 xx = transform.localScale;
-			float gg;
-			xx.x = gg = xxss;
-			transform.localScale = xx;			
+			Vector3 scale = transform.localScale;
+			scale.x = INICIO.async.progress;
+			transform.localScale = scale;			
 		}
 	}
 }

@@ -7,22 +7,18 @@ public class Barreo : MonoBehaviour {
 	public void Start () {
 		// Starts at zero width and null progress, so the fill shows nothing until a load begins.
 		INICIO.async = null;		
-		int x =0;
-		Vector3 rotx = transform.localScale;
-		float 	xxx ;	
-		rotx.x = xxx =  x;
-		transform.localScale = rotx;
+		Vector3 scale = transform.localScale;
+		scale.x = 0;
+		transform.localScale = scale;
 	}
 	
 	// Update is called once per frame
 	public void  Update () {
 		// Same fill as Barra, without toggling a background.
 		if (!object.ReferenceEquals(INICIO.async,null)) {		
-			float xxss =  INICIO.async.progress;
-			Vector3 xx = transform.localScale;
-			float gg;
-			xx.x = gg = xxss;
-			transform.localScale = xx;			
+			Vector3 scale = transform.localScale;
+			scale.x = INICIO.async.progress;
+			transform.localScale = scale;			
 		}
 	}
 }

@@ -252,22 +252,18 @@ public class ConstrucPlayer : MonoBehaviour {
                     this.transform.LookAt(ObjTemp.transform);
 
 
-                    int X = 0;
+                    Quaternion rotx = this.transform.rotation;
 
-                    Quaternion m_EulerAngleVelocity = this.transform.rotation;
+                    rotx.x = 0;
 
-                    m_EulerAngleVelocity.x = X;
-
-                    this.transform.rotation = m_EulerAngleVelocity;
+                    this.transform.rotation = rotx;
 
 
-                    int Y = 0;
+                    Quaternion rotz = this.transform.rotation;
 
-                    Quaternion m_EulerAngleVelocity1 = this.transform.rotation;
+                    rotz.z = 0;
 
-                    m_EulerAngleVelocity1.z = Y;
-
-                    this.transform.rotation = m_EulerAngleVelocity1;
+                    this.transform.rotation = rotz;
 
 
                 }

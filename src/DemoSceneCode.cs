@@ -21,21 +21,12 @@ public class DemoSceneCode : MonoBehaviour {
     public virtual void Start()
     {
         // The first effect always spawns at y 5, without the Effect2Names check used in Update.
-        Transform effect = (Transform)Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
+        Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
     }
     public virtual void Update()
     {
         // For i = 0 the label reads "1:BloodEffect1"; the count shown starts at 1, not 0.
         Text1.text = (i + 1) + ":" + EffectNames[i];
-        Transform prevGround;
-        int prevIndex;
-        Transform prevAir;
-        Transform nextGround;
-        int nextIndex;
-        Transform nextAir;
-        Transform sameGround;
-        int sameIndex;
-        Transform sameAir;
         if (Input.GetKeyDown(KeyCode.Z)) {
             // Z steps back, wrapping from 0 to 99, so i always stays within the 100 entries.
             if (i <= 0) i = 99; else i--;
@@ -43,38 +34,35 @@ public class DemoSceneCode : MonoBehaviour {
             // Linear search: on a match, a stops at the match index; with no match it ends equal
             // to the length of Effect2Names.
             for (; a < Effect2Names.Length; a++) if (EffectNames[i] == Effect2Names[a]) {
-                    prevGround = (Transform)Instantiate(Effect[i], new Vector3(0, 0.01f, 0), Quaternion.identity);
+                    Instantiate(Effect[i], new Vector3(0, 0.01f, 0), Quaternion.identity);
                     break;
                 }
-            int prevNext;
             // The index where the search stopped decides the height. With the single entry
             // "BloodEffect5", a match leaves 0 and spawns only on the ground. Any other name
             // leaves 1, which equals the length, so it spawns in the air.
-            a = prevNext = (prevIndex = a) + 1;
-            if (prevIndex == Effect2Names.Length) prevAir = (Transform)Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
+            int prevIndex = a++;
+            if (prevIndex == Effect2Names.Length) Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
         }
         if (Input.GetKeyDown(KeyCode.X)) {
             // X steps forward, wrapping from 99 to 0.
             if (i < 99) i++; else i = 0;
             a = 0;
             for (; a < Effect2Names.Length; a++) if (EffectNames[i] == Effect2Names[a]) {
-                    nextGround = (Transform)Instantiate(Effect[i], new Vector3(0, 0.01f, 0), Quaternion.identity);
+                    Instantiate(Effect[i], new Vector3(0, 0.01f, 0), Quaternion.identity);
                     break;
                 }
-            int nextNext;
-            a = nextNext = (nextIndex = a) + 1;
-            if (nextIndex == Effect2Names.Length) nextAir = (Transform)Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
+            int nextIndex = a++;
+            if (nextIndex == Effect2Names.Length) Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
         }
         // C respawns the current effect, using the same ground or air rule as Z and X.
         if (Input.GetKeyDown(KeyCode.C)) {
             a = 0;
             for (; a < Effect2Names.Length; a++) if (EffectNames[i] == Effect2Names[a]) {
-                    sameGround = (Transform)Instantiate(Effect[i], new Vector3(0, 0.01f, 0), Quaternion.identity);
+                    Instantiate(Effect[i], new Vector3(0, 0.01f, 0), Quaternion.identity);
                     break;
                 }
-            int sameNext;
-            a = sameNext = (sameIndex = a) + 1;
-            if (sameIndex == Effect2Names.Length) sameAir = (Transform)Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
+            int sameIndex = a++;
+            if (sameIndex == Effect2Names.Length) Instantiate(Effect[i], new Vector3(0, 5, 0), Quaternion.identity);
         }
     }
 }

@@ -36,11 +36,11 @@ public class Deteccion : MonoBehaviour
             {
                 if (gameObject.name == "ARMAFlechaT" || gameObject.name == "ARMAFlecha" || gameObject.name == "ARMAFlecha2" || gameObject.name == "ARMA" || gameObject.name == "ARMABola")
                 {
-                    if ((UnityEngine.Object)Party != (UnityEngine.Object)null)
+                    if (Party != null)
                     {
                         // The impact effect is spawned only when Party is assigned, but the
                         // projectile is destroyed either way.
-                        GameObject gameObject = (GameObject)Instantiate((UnityEngine.Object)Party, this.gameObject.transform.position, this.rot);
+                        Instantiate(Party, this.gameObject.transform.position, this.rot);
                         this.d = true;
                     }
                     Destroy(this.gameObject);
@@ -52,9 +52,9 @@ public class Deteccion : MonoBehaviour
             if (c.tag == "Target" || c.name == "Islas")
                 if (this.gameObject.name == "ARMAEne" || this.gameObject.name == "ARMAEne2" || this.gameObject.name == "ARMAEneBola")
                 {
-                    if ((UnityEngine.Object)this.Party != (UnityEngine.Object)null)
+                    if (this.Party != null)
                     {
-                        GameObject gameObject = (GameObject)Instantiate((UnityEngine.Object)this.Party, this.gameObject.transform.position, this.rot);
+                        Instantiate(this.Party, this.gameObject.transform.position, this.rot);
                         this.d = true;
                     }
                     Destroy(this.gameObject);

@@ -415,15 +415,13 @@ public class EnergiaConstruccion : MonoBehaviour
 				if (INICIO.SelecUnity==true)
 				{
 					
-						int Cal = 6;
 						var col = ((BoxCollider)(OBJETIVO.GetComponent (typeof(BoxCollider)))).size;
-						col.y = Cal;
+						col.y = 6;
 						((BoxCollider)(OBJETIVO.GetComponent(typeof(BoxCollider)))).size = col;
 						
 					}else{
-						int Cal = 2;
 						var col = ((BoxCollider)(OBJETIVO.GetComponent (typeof(BoxCollider)))).size;
-						col.y = Cal;
+						col.y = 2;
 						((BoxCollider)(OBJETIVO.GetComponent(typeof(BoxCollider)))).size = col;
 						
 					}

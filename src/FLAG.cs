@@ -34,176 +34,147 @@ public class FLAG : MonoBehaviour {
     /// </summary>
     public virtual void Flag()
     {
-        int index = 0;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 0;
         INICIO.Salvar = true;
     }
     public virtual void Flag1()
     {
-        int index = 1;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 1;
         INICIO.Salvar = true;
     }
     public virtual void Flag2()
     {
-        int index = 2;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 2;
         INICIO.Salvar = true;
     }
     public virtual void Flag3()
     {
-        int index = 3;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 3;
         INICIO.Salvar = true;
     }
     public virtual void Flag4()
     {
-        int index = 4;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 4;
         INICIO.Salvar = true;
     }
     public virtual void Flag5()
     {
-        int index = 5;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 5;
         INICIO.Salvar = true;
     }
     public virtual void Flag6()
     {
-        int index = 6;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 6;
         INICIO.Salvar = true;
     }
     public virtual void Flag7()
     {
-        int index = 7;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 7;
         INICIO.Salvar = true;
     }
     public virtual void Flag8()
     {
-        int index = 8;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 8;
         INICIO.Salvar = true;
     }
     public virtual void Flag9()
     {
-        int index = 9;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 9;
         INICIO.Salvar = true;
     }
     public virtual void Flag10()
     {
-        int index = 10;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 10;
         INICIO.Salvar = true;
     }
     public virtual void Flag11()
     {
-        int index = 11;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 11;
         INICIO.Salvar = true;
     }
     public virtual void Flag12()
     {
-        int index = 12;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 12;
         INICIO.Salvar = true;
     }
     public virtual void Flag13()
     {
-        int index = 13;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 13;
         INICIO.Salvar = true;
     }
     public virtual void Flag14()
     {
-        int index = 14;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 14;
         INICIO.Salvar = true;
     }
     public virtual void Flag15()
     {
-        int index = 15;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 15;
         INICIO.Salvar = true;
     }
     public virtual void Flag16()
     {
-        int index = 16;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 16;
         INICIO.Salvar = true;
     }
     public virtual void Flag17()
     {
-        int index = 17;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 17;
         INICIO.Salvar = true;
     }
     public virtual void Flag18()
     {
-        int index = 18;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 18;
         INICIO.Salvar = true;
     }
     public virtual void Flag19()
     {
-        int index = 19;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 19;
         INICIO.Salvar = true;
     }
     public virtual void Flag20()
     {
-        int index = 20;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 20;
         INICIO.Salvar = true;
     }
     public virtual void Flag21()
     {
-        int index = 21;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 21;
         INICIO.Salvar = true;
     }
     public virtual void Flag22()
     {
-        int index = 22;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 22;
         INICIO.Salvar = true;
     }
     public virtual void Flag23()
     {
-        int index = 23;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 23;
         INICIO.Salvar = true;
     }
     public virtual void Flag24()
     {
-        int index = 24;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 24;
         INICIO.Salvar = true;
     }
     public virtual void Flag25()
     {
-        int index = 25;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 25;
         INICIO.Salvar = true;
     }
     public virtual void Flag26()
     {
-        int index = 26;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 26;
         INICIO.Salvar = true;
     }
     public virtual void Flag27()
     {
-        int index = 27;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 27;
         INICIO.Salvar = true;
     }
     public virtual void Flag28()
     {
-        int index = 28;
-        INICIO.FLAG = index;
+        INICIO.FLAG = 28;
         INICIO.Salvar = true;
     }
 }

@@ -48,14 +48,12 @@ public class PlayerPos : MonoBehaviour
 			tr2.b = 0;
 			GetComponent<Image> ().color = tr2;
 			
-			float numero = 0.5f;
 			Color tr3 = GetComponent<Image> ().color;
-			tr3.r = numero;
+			tr3.r = 0.5f;
 			GetComponent<Image> ().color = tr3;
 			
-			int numero2 = 1;
 			Color tr4 = GetComponent<Image> ().color;
-			tr4.g = numero2;
+			tr4.g = 1;
 			GetComponent<Image> ().color = tr4;
 			
 			Animator anim = GetComponent<Animator> ();

@@ -5,10 +5,9 @@ public class Rotar : MonoBehaviour {
 	public void Start () {
 		// Only the y component of the quaternion is overwritten, so the result is not a normalized
 		// rotation unless x, z and w already fit.
-		float yyy = -0.414f ;
-		Quaternion xx = transform.rotation;
-		xx.y = yyy;
-		transform.rotation = xx;
+		Quaternion rotation = transform.rotation;
+		rotation.y = -0.414f;
+		transform.rotation = rotation;
 	}
 	
 	// Update is called once per frame

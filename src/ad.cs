@@ -10,9 +10,8 @@ public class ad : MonoBehaviour {
     }
     public virtual void Update()
     {
-        string nada = "Nada";
         // Analisis runs only once, on the first frame the text differs from "Nada".
-        if (((TextMesh)GetComponent(typeof(TextMesh))).text != nada && !Ana) {
+        if (((TextMesh)GetComponent(typeof(TextMesh))).text != "Nada" && !Ana) {
             Ana = true;
             this.Analisis();
         }

@@ -16,20 +16,17 @@ public class screen : MonoBehaviour {
     {
         // btn is static, so every instance shows the same one of the three buttons. Any value
         // other than 0, 1 or 2 leaves their states unchanged.
-        int first = 0;
-        int second = 1;
-        int third = 2;
-        if (btn == first) {
+        if (btn == 0) {
             btn1.SetActive(true);
             btn2.SetActive(false);
             btn3.SetActive(false);
         }
-        if (btn == second) {
+        if (btn == 1) {
             btn1.SetActive(false);
             btn2.SetActive(true);
             btn3.SetActive(false);
         }
-        if (btn == third) {
+        if (btn == 2) {
             btn1.SetActive(false);
             btn2.SetActive(false);
             btn3.SetActive(true);
