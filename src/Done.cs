@@ -10,7 +10,7 @@ public class Done : MonoBehaviour
     public IEnumerator Start()
     {
         // pas turns true 0.4 seconds after Start and is never reset here.
-        yield return (object)new WaitForSeconds(0.4f);
+        yield return new WaitForSeconds(0.4f);
         this.pas = true;
     }
 }

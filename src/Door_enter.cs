@@ -29,7 +29,7 @@ public class Door_enter : MonoBehaviour {
 				MyPlayer.transform.position = GameObject.Find(("Spawn_Point_0" + N)).transform.position;
 			}
 			else {
-				MyPlayer.transform.position = new Vector3((float)0, (float)0, (float)0);
+				MyPlayer.transform.position = new Vector3(0, 0, 0);
 			}
 			// The overlay flag is set before the load call so that OnGUI can cover the screen.
 			drawGUIloading = true;
@@ -55,10 +55,10 @@ public class Door_enter : MonoBehaviour {
 		if (drawGUI) {
 			// The label starts at about 43% of width and 45% of height, e.g. x≈835 on a 1920-wide
 			// screen.
-			GUI.Label(new Rect((float)(Screen.width / 2.3f), (float)(Screen.height / 2.2f), (float)1024, (float)768), "[E] Enter", style);
+			GUI.Label(new Rect(Screen.width / 2.3f, Screen.height / 2.2f, 1024, 768), "[E] Enter", style);
 		}
 		if (drawGUIloading) {
-			GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), loadscreen);
+			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), loadscreen);
 		}
 	}
 	

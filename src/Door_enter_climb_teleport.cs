@@ -28,7 +28,7 @@ public class Door_enter_climb_teleport : MonoBehaviour {
 				MyPlayer.transform.position = GameObject.Find(("Spawn_Point_0" + N)).transform.position;
 			}
 			else {
-				MyPlayer.transform.position = new Vector3((float)0, (float)0, (float)0);
+				MyPlayer.transform.position = new Vector3(0, 0, 0);
 			}
 			((AudioSource)GetComponent(typeof(AudioSource))).clip = Sound;
 			((AudioSource)GetComponent(typeof(AudioSource))).Play();
@@ -52,7 +52,7 @@ public class Door_enter_climb_teleport : MonoBehaviour {
 	public virtual void OnGUI () {
 		if (drawGUI) {
 			// Shown only while a Player-tagged collider is inside the trigger.
-			GUI.Label(new Rect((float)(Screen.width / 2.3f), (float)(Screen.height / 2.2f), (float)1024, (float)768), "[E] Climb", style);
+			GUI.Label(new Rect(Screen.width / 2.3f, Screen.height / 2.2f, 1024, 768), "[E] Climb", style);
 		}
 	}
 	

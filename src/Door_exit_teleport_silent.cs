@@ -26,7 +26,7 @@ public class Door_exit_teleport_silent : MonoBehaviour {
 				MyPlayer.transform.position = GameObject.Find(("Spawn_Point_0" + N)).transform.position;
 			}
 			else {
-				MyPlayer.transform.position = new Vector3((float)0, (float)0, (float)0);
+				MyPlayer.transform.position = new Vector3(0, 0, 0);
 			}
 		}
 	}
@@ -47,7 +47,7 @@ public class Door_exit_teleport_silent : MonoBehaviour {
 
 	public virtual void OnGUI () {
 		if (drawGUI) {
-			GUI.Label(new Rect((float)(Screen.width / 2.3f), (float)(Screen.height / 2.2f), (float)1024, (float)768), "[E] Exit", style);
+			GUI.Label(new Rect(Screen.width / 2.3f, Screen.height / 2.2f, 1024, 768), "[E] Exit", style);
 		}
 	}
 	

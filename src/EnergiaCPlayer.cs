@@ -47,7 +47,7 @@ public class EnergiaCPlayer : MonoBehaviour
 	{
 		Vector3 Posicion = this.transform.position;
 		// Flattens the object onto the ground plane at y = 0 before it counts itself in INICIO.
-		Posicion.y = (float)0;
+		Posicion.y = 0;
 		this.transform.position = Posicion;
 		// Must run before any hit, otherwise the bar ratio is computed against the default 5
 		// instead of the real starting health.
@@ -161,7 +161,7 @@ public class EnergiaCPlayer : MonoBehaviour
 			GameObject objeto4 = (GameObject)Instantiate (Soldado, this.gameObject.transform.position, rot);
 			// Offsets the spawn by whole units; the int overload of Random.Range excludes 9,
 			// giving -9 to 8 on x and z.
-			objeto4.transform.Translate ((float)UnityEngine.Random.Range (-9, 9), (float)0, (float)UnityEngine.Random.Range (-9, 9));
+			objeto4.transform.Translate (UnityEngine.Random.Range (-9, 9), 0, UnityEngine.Random.Range (-9, 9));
 			INICIO.ENEMIGOS+=1;
 			INICIO.Reseteo=true;
 			INICIO.Reset=true;

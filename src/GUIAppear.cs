@@ -27,7 +27,7 @@ public class GUIAppear : MonoBehaviour {
 
 	public virtual void OnGUI () {
 		if (guiShow) {
-			GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), riddle);
+			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), riddle);
 		}
 	}
 	

@@ -14,7 +14,7 @@ public class player_collider : MonoBehaviour {
 		// Hits whose move direction points steeply down (y below -0.3) push nothing. The push is
 		// horizontal only.
 		if (!(hit.moveDirection.y < -0.3f)) {
-			hit.collider.attachedRigidbody.velocity = new Vector3(hit.moveDirection.x, (float)0, hit.moveDirection.z) * pushPower;
+			hit.collider.attachedRigidbody.velocity = new Vector3(hit.moveDirection.x, 0, hit.moveDirection.z) * pushPower;
 		}
 	}
 	
