@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 13: towers and buildings appear at their markers; buildings' energy and levels.</summary>
+/// <summary>Towers and buildings appear at their markers; buildings' energy and levels.</summary>
 public class BuildingTests : World
 {
     [Fact]

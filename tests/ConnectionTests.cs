@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 19: the connection check against a small HTTP listener on this machine.</summary>
+/// <summary>The connection check against a small HTTP listener on this machine.</summary>
 public class ConnectionTests : World
 {
     static int FreePort()

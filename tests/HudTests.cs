@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 2: the HUD follows INICIO's values every frame.</summary>
+/// <summary>The HUD follows INICIO's values every frame.</summary>
 public class HudTests : World
 {
     static T Widget<T>(string name) where T : Component, new()

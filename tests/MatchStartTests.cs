@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 1: a match scene starts.</summary>
+/// <summary>A match scene starts.</summary>
 public class MatchStartTests : World
 {
     static GameObject Node(string name, string tag, float x)

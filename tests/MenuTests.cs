@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 17: choose a map and load it; job 21: menu timers.</summary>
+/// <summary>Choose a map and load it; menu timers.</summary>
 public class MenuTests : World
 {
     [Fact]

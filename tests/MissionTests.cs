@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.AI;
 using Xunit;
 
-/// <summary>Jobs 8, 9 and 10: fights, enemy waves and the end of a mission, in the example's match scene.</summary>
+/// <summary>Fights, enemy waves and the end of a mission, in the example's match scene.</summary>
 public class MissionTests : World
 {
     EnergiaConstruccion castle;

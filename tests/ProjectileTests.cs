@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8 and 9, the parts beside the units: projectiles, towers, doors, spawners.</summary>
+/// <summary>The parts of fights beside the units: projectiles, towers, doors, spawners.</summary>
 public class ProjectileTests : World
 {
     static GameObject Solid(string name, float x, float z, string tag = "Untagged")

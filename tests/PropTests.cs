@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.AI;
 using Xunit;
 
-/// <summary>Jobs 22 to 25: walk-through props, effects, terrain shader values, following a target.</summary>
+/// <summary>Walk-through props, effects, terrain shader values, following a target.</summary>
 public class PropTests : World
 {
     static GameObject Trigger(string name, float x)

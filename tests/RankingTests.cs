@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 18: name and flag; job 20: the score file and the ranking list.</summary>
+/// <summary>Name and flag; the score file and the ranking list.</summary>
 public class RankingTests : World
 {
     static GameObject WithText(string name, GameObject parent = null)

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 16: the game is saved to Potk9.sys and loaded back; job 15: the tutorial.</summary>
+/// <summary>The game is saved to Potk9.sys and loaded back; the tutorial.</summary>
 public class SaveTests : World
 {
     string File9 => Path.Combine(dataPath, "Potk9", "Potk9.sys");

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 3: the shop's handlers, as its buttons call them in the match scene; job 14: abandon and reset.</summary>
+/// <summary>The shop's handlers, as its buttons call them in the match scene; abandon and reset.</summary>
 public class ShopTests : World
 {
     readonly DesactivaCompra shop;

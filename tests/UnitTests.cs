@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.AI;
 using Xunit;
 
-/// <summary>Jobs 5, 6 and 7: deploy and recall, command groups, gather and retreat, in the example's match scene.</summary>
+/// <summary>Deploy and recall, command groups, gather and retreat, in the example's match scene.</summary>
 public class UnitTests : World
 {
     public UnitTests()

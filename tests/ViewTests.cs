@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 11: game speed and panels; job 12: cameras and view, in the example's match scene.</summary>
+/// <summary>Game speed and panels; cameras and view, in the example's match scene.</summary>
 public class ViewTests : World
 {
     readonly INICIO inicio;
