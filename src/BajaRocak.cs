@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class BajaRocak : MonoBehaviour {
-	bool d;
+	bool Esperando;
 	float Alto;
 	
 	float Baja;
@@ -16,13 +16,13 @@ public class BajaRocak : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// This only lowers Baja when it is not already waiting; d stops calls that overlap.
+	/// This only lowers Baja when it is not already waiting; Esperando stops calls that overlap.
 	/// </summary>
 	public IEnumerator Sube() {		
-		if (d == false) {		
-			d = true;					
+		if (Esperando == false) {		
+			Esperando = true;					
 			yield return new WaitForSeconds (0.01f);				
-			d =false;	
+			Esperando =false;	
 			Baja -= 1;
 		}
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class Barraca : MonoBehaviour {
-	private int a;
+	private int Precio;
 	
 	// Use this for initialization
 	public void Start () {
@@ -11,11 +11,11 @@ public class Barraca : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 		// Integer division: the warehouse price is storage over 3, rounded down, e.g. 65 gives 21.
-		a = INICIO.AlmacenGeneral / 3;
+		Precio = INICIO.AlmacenGeneral / 3;
 		
 		if (name == "PreciosBarraca")	
 			((UnityEngine.UI.Text)GetComponent(typeof(UnityEngine.UI.Text))).text = (INICIO.Population * 27 )+string.Empty;
 		if (name == "PreciosAlmacen")	
-			((UnityEngine.UI.Text)GetComponent(typeof(UnityEngine.UI.Text))).text = a+string.Empty;
+			((UnityEngine.UI.Text)GetComponent(typeof(UnityEngine.UI.Text))).text = Precio+string.Empty;
 	}
 }

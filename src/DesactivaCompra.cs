@@ -20,7 +20,7 @@ public class DesactivaCompra : MonoBehaviour
 
     #region Private Fields
 
-    private int a;
+    private int Precio;
     private int IND = 1;
 
     #endregion Private Fields
@@ -1214,18 +1214,18 @@ public class DesactivaCompra : MonoBehaviour
     }
 
     /// <summary>
-    /// Buys storage space with the same amount a of both wood and iron: the price Barraca shows,
+    /// Buys storage space with the same amount Precio of both wood and iron: the price Barraca shows,
     /// AlmacenGeneral / 3.
     /// </summary>
     public virtual void ComporaEspacioAlmacen()
     {
-        a = INICIO.AlmacenGeneral / 3;
-        if (INICIO.Wood >= a && INICIO.Iron >= a)
+        Precio = INICIO.AlmacenGeneral / 3;
+        if (INICIO.Wood >= Precio && INICIO.Iron >= Precio)
         {
             INICIO.Puntos += 23;
             INICIO.NAlm += 1;
-            INICIO.Wood -= a;
-            INICIO.Iron -= a;
+            INICIO.Wood -= Precio;
+            INICIO.Iron -= Precio;
             // The capacity gain scales with the level. For example, NIVEL 2 adds 33 × 5 = 165. The
             // cast back to int keeps the stored type whatever NIVEL's type is.
             INICIO.AlmacenGeneral = (int)(INICIO.AlmacenGeneral + (33 * (INICIO.NIVEL + 3)));

@@ -7,14 +7,14 @@ public class GeneEsp : MonoBehaviour {
 
 		public GameObject Objetivo;
 		Quaternion rot=Quaternion.identity;
-		bool g;
+		bool Generando;
 
 		public virtual void Start () {
 
 		}
 
 		/// <summary>
-		/// A new coroutine starts every frame, but the g flag lets only one spawn through per 0.1
+		/// A new coroutine starts every frame, but the Generando flag lets only one spawn through per 0.1
 		/// seconds.
 		/// </summary>
 		public virtual void Update () {
@@ -24,11 +24,11 @@ public class GeneEsp : MonoBehaviour {
 
 		public virtual IEnumerator Gen () {
 			
-			if (g == false) {
-				g=true;
+			if (Generando == false) {
+				Generando=true;
 				GameObject objeto4 = (GameObject)Instantiate (Objetivo, this.gameObject.transform.position, rot);
 				yield return new WaitForSeconds (.1f);
-				g = false;
+				Generando = false;
 			}
 		}
 	}

@@ -77,9 +77,9 @@ public static Vector2 PosicionMap;
 
 public static bool MisOk;
 
-bool g;	//Start 0
+bool Analizando;	//Start 0
 
-bool gg;	//analisis 0
+bool AnalizandoPlayers;	//analisis 0
 
 public static bool HD;
 
@@ -420,20 +420,18 @@ CaballeroT = Caballero; Caballero2T = Caballero2; CatapultaT = Catapulta; Cannon
 
 //Vuelve a analizar tras cada generacion (Reset), cada nuevo jugador (AnalisisPlay) y la mision cumplida (MisOk)
 void Update(){
-if(Reset == true && g == false){Analisis();}
-if(AnalisisPlay == true && gg == false){AnalisisPlayers();}
+if(Reset == true && Analizando == false){Analisis();}
+if(AnalisisPlay == true && AnalizandoPlayers == false){AnalisisPlayers();}
 if(MisOk == true){MisOk = false; StartCoroutine(Miss());}
 }
 
 public virtual void Analisis(){ //Ejecuta cuando lo llaman
-	bool x;	
 	//Análisis
-	x=true;
-	g=true;
+	Analizando=true;
 	// With Reseteo set, ready sites go Finish to Construction here, and the next loop turns every
 	// Construction back to Finish. So after a reset all of them end up tagged Finish, and this
 	// order has to stay.
-	if(Reseteo == x){
+	if(Reseteo){
 	for(int i=0;i<Denominacion;i++){
 	//Localiza sitios de construccion preparados
 	Objetivo[i] = GameObject.FindWithTag("Finish");
@@ -482,7 +480,7 @@ public virtual void Analisis(){ //Ejecuta cuando lo llaman
 		// Both reset flags are cleared and AnalizaPlayers is raised at the end. Each reset request
 		// therefore causes one rebuild only.
 		Reseteo = false;
-		g=false;
+		Analizando=false;
 		AnalizaPlayers = true;
 	Reset = false;
 	START = true;
@@ -495,7 +493,7 @@ public virtual void Analisis(){ //Ejecuta cuando lo llaman
 /// </summary>
 public virtual void AnalisisPlayers(){
 
-gg=true;
+AnalizandoPlayers=true;
 
 	for(int i=0;i<DenominacionPlayer;i++){
 		if(ObjetivoPlayer[i] == null){
@@ -509,7 +507,7 @@ gg=true;
 		}
 		
 		AnalisisPlay = false;
-		gg = false;	
+		AnalizandoPlayers = false;	
 }
 
 
@@ -640,8 +638,6 @@ StartCoroutine(Loader());
 
 public virtual void HUIR(){
 
-bool y;
-	y=true;
 	// This toggles retreat. Turning it on points all four temporary targets at the town centre.
 	// Turning it off raises HUIRstop and clears those targets.
 	if(HUIRs==false){	//off
@@ -654,7 +650,7 @@ bool y;
 
 	
 	}else{	//on
-		if(HUIRs==y){
+		if(HUIRs){
 	
 		HUIRstop=true;
 	HUIRs=false;
@@ -807,15 +803,13 @@ CAMARAS[3].SetActive(false);
 
 //Recluta
 public virtual void RECLUTAR(){
-bool b;
-b=true;
 if(Recluta == false){
 // Bar is the recruit budget, reset to 5 on each reload. A recruit is allowed only while no recruit
 // is pending and the budget is above 0.
 if(Bar <= 0){return;}
 Recluta = true;
 Bar--;
-	if(Recluta == b){
+	if(Recluta){
 	
 	}
 
