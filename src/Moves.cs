@@ -29,39 +29,27 @@ public class Moves : MonoBehaviour {
 				float angle = stick.GetAngle();
 				TouchStick.StickDir digiAngle = stick.GetDigitalDir(true);
 				Vector3 vec3 = stick.GetVec3d(false, 0f);
-				int X;
-				Vector3 tempZ;
 				// Clamping happens before Translate, so one frame's move can overshoot. It is
 				// pulled back on the next pressed frame.
 				if (!(BOLA.transform.position.x >= -148)) {
-					X = -148;
-					tempZ = BOLA.transform.position;
-					tempZ.x = X;
-					BOLA.transform.position = tempZ;
+					Vector3 position = BOLA.transform.position;
+					position.x = -148;
+					BOLA.transform.position = position;
 				}
-				int F;
-				Vector3 tempZ0;
 				if (!(BOLA.transform.position.z >= -17)) {
-					F = -17;
-					tempZ0 = BOLA.transform.position;
-					tempZ0.z = F;
-					BOLA.transform.position = tempZ0;
+					Vector3 position = BOLA.transform.position;
+					position.z = -17;
+					BOLA.transform.position = position;
 				}
-				int C;
-				Vector3 tempZ1;
 				if (!(BOLA.transform.position.x <= 174)) {
-					C = 174;
-					tempZ1 = BOLA.transform.position;
-					tempZ1.x = C;
-					BOLA.transform.position = tempZ1;
+					Vector3 position = BOLA.transform.position;
+					position.x = 174;
+					BOLA.transform.position = position;
 				}
-				int V;
-				Vector3 tempZ2;
 				if (!(BOLA.transform.position.z <= 278)) {
-					V = 278;
-					tempZ2 = BOLA.transform.position;
-					tempZ2.z = V;
-					BOLA.transform.position = tempZ2;
+					Vector3 position = BOLA.transform.position;
+					position.z = 278;
+					BOLA.transform.position = position;
 				}
 				// vel is negative, so the motion is opposite to the stick, and x moves at half
 				// speed. With vec.x=1, X1=0 and dt=0.02, the x step is -1. X1=1 halves that.
