@@ -3,16 +3,11 @@ using UnityEngine;
 [System.Serializable]
 public class BL_DeadTime : MonoBehaviour {
 	public float deadTime;
-	public BL_DeadTime() {
-	}
 
 	/// <summary>
 	/// Destroys this object deadTime seconds after Awake. Zero removes it at the end of the frame.
 	/// </summary>
 	public virtual void Awake () {
 		Destroy(gameObject, deadTime);
-	}
-	
-	public virtual void Main () {
 	}
 }

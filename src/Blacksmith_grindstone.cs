@@ -4,8 +4,6 @@ using UnityEngine;
 public class Blacksmith_grindstone : MonoBehaviour {
 	public GameObject Grindstone;
 	public AudioClip Sound;
-	public Blacksmith_grindstone() {
-	}
 
 	/// <summary>
 	/// Player entry starts the grindstone animation and sound. This needs an AudioSource here and
@@ -25,8 +23,5 @@ public class Blacksmith_grindstone : MonoBehaviour {
 			((AudioSource)GetComponent(typeof(AudioSource))).clip = Sound;
 			((AudioSource)GetComponent(typeof(AudioSource))).Stop();
 		}
-	}
-	
-	public virtual void Main () {
 	}
 }

@@ -31,8 +31,4 @@ public class BorraTemp : MonoBehaviour
 	public virtual void Update()
 	{
 	}
-	
-    public virtual void Main()
-    {
-    }
 }

@@ -61,7 +61,4 @@ public class Door_enter : MonoBehaviour {
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), loadscreen);
 		}
 	}
-	
-	public virtual void Main () {
-	}
 }

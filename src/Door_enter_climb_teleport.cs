@@ -55,7 +55,4 @@ public class Door_enter_climb_teleport : MonoBehaviour {
 			GUI.Label(new Rect(Screen.width / 2.3f, Screen.height / 2.2f, 1024, 768), "[E] Climb", style);
 		}
 	}
-	
-	public virtual void Main () {
-	}
 }

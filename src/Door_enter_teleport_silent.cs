@@ -50,7 +50,4 @@ public class Door_enter_teleport_silent : MonoBehaviour {
 			GUI.Label(new Rect(Screen.width / 2.3f, Screen.height / 2.2f, 1024, 768), "[E] Enter", style);
 		}
 	}
-	
-	public virtual void Main () {
-	}
 }

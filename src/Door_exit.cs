@@ -59,7 +59,4 @@ public class Door_exit : MonoBehaviour {
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), loadscreen);
 		}
 	}
-	
-	public virtual void Main () {
-	}
 }

@@ -12,7 +12,4 @@ public class Exit2:MonoBehaviour
 		if(INI.MiPlayerON == null && Directory.Exists(Application.persistentDataPath +"/Pmaore1")) Directory.Delete(Application.persistentDataPath +"/Pmaore1", true);
 		Application.Quit();  
 	}
-	public virtual void Main()
-	{
-	}
 }

@@ -7,8 +7,6 @@ using UnityEngine;
 public class GUIAppear : MonoBehaviour {
 	private bool guiShow;
 	public Texture riddle;
-	public GUIAppear() {
-	}
 
 	/// <summary>
 	/// Stay sets the flag again on every physics step while the player remains inside.
@@ -29,8 +27,5 @@ public class GUIAppear : MonoBehaviour {
 		if (guiShow) {
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), riddle);
 		}
-	}
-	
-	public virtual void Main () {
 	}
 }

@@ -24,7 +24,4 @@ public class GeneradorPaneles:MonoBehaviour
 			INI.Instanciado = false;
 		}
 	}
-	public virtual void Main()
-	{
-	}
 }

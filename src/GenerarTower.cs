@@ -66,6 +66,4 @@ public class GenerarTower : MonoBehaviour {
             }
         }
 	}
-	public virtual void Main () {
-	}
 }

@@ -55,7 +55,4 @@ public class INI:MonoBehaviour
 		if (Directory.Exists(Application.persistentDataPath +"/Pmaore1")) Directory.Delete(Application.persistentDataPath +"/Pmaore1", true);
 		Application.LoadLevel("0");
 	}
-	public virtual void Main()
-	{
-	}
 }

@@ -1017,10 +1017,6 @@ Time.timeScale = 0;
 			yield return new WaitForSeconds(0.01f);
 
 	}//***
-	
-	public virtual void Main(){
-
-}
 
 
 }//**********************************

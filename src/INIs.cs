@@ -19,8 +19,6 @@ public class INIs : MonoBehaviour {
 [System.NonSerialized]
    public static bool Nuevo;
 
-	public INIs () {}
-
 	void Start () {}
 	
 	void Update () {}

@@ -30,7 +30,4 @@ public class InputField : MonoBehaviour
  	INICIO.MiPlayerON = nameDisplay.text;
  	INICIO.Salvar = true;
  }
-     public virtual void Main()
- {
- }
 }

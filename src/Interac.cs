@@ -5,12 +5,7 @@ using UnityEngine;
 /// </summary>
 [System.Serializable]
 public class Interac : MonoBehaviour {
-	public Interac() {
-	}
 
 	public virtual void Start () {
-	}
-	
-	public virtual void Main () {
 	}
 }

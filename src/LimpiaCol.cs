@@ -3,7 +3,6 @@ using System.Collections;
 
 [System.Serializable]
 public class LimpiaCol : MonoBehaviour {
-public LimpiaCol (){}
 	public virtual void Start () {
 	}
 	

@@ -11,7 +11,4 @@ public class LoadRank:MonoBehaviour
 		
 		 
 	}
-	public virtual void Main()
-	{
-	}
 }

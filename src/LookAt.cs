@@ -3,7 +3,6 @@ using UnityEngine;
 [System.Serializable]
 public class LookAt : MonoBehaviour {
 private GameObject CAM;
-public LookAt (){}
 	public virtual void Start () {
 		// CAM is found only once, so Update fails if no object named "CAMVision" exists.
 		CAM = GameObject.Find("CAMVision");

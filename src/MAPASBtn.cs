@@ -4,7 +4,6 @@ using System.Collections;
 [System.Serializable]
 public class MAPASBtn : MonoBehaviour {
 public string casta;
-public MAPASBtn (){}
 	public virtual void Start () {
 		// Opening the map screen sets Cargar and clears Carg, the flag that each load sets again.
 		INICIO.Cargar = true;

@@ -8,9 +8,6 @@ public class MENUOn : MonoBehaviour {
 	public GameObject Names;
 	public GameObject FTPList;
 	public bool bet;
-	
-	public MENUOn() {
-	}
 
 	/// <summary>
 	/// Shows name entry when INICIO.MiPlayerON is "-" and the start button otherwise. Update
@@ -42,8 +39,5 @@ public class MENUOn : MonoBehaviour {
 					StartBTN.SetActive(true);
 			}
 		}
-	}
-	
-	public virtual void Main () {
 	}
 }

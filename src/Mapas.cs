@@ -4,7 +4,6 @@ using System.Collections;
 [System.Serializable]
 public class Mapas : MonoBehaviour {
 public GameObject[] ir;
-public Mapas (){}
 	public virtual IEnumerator Start () {
 		yield return new WaitForSeconds(0.3f);
 		// The loop is inclusive, so NIVEL 0 unlocks one button and ir needs at least NIVEL+1

@@ -57,7 +57,4 @@ public class Moves : MonoBehaviour {
 			}
 		}
 	}
-	
-	public virtual void Main () {
-	}
 }

@@ -8,9 +8,6 @@ public class NET : MonoBehaviour {
 	public GameObject FTPList;
 	public string Direccion = "http://www.gamestudio.example/";
 
-	public NET() {
-	}
-
 	/// <summary>
 	/// FTPList is shown only after the request finishes, whether it succeeded or failed.
 	/// </summary>
@@ -21,8 +18,5 @@ public class NET : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-	}
-	
-	public virtual void Main () {
 	}
 }

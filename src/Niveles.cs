@@ -4,7 +4,6 @@ using UnityEngine.UI;
 
 [System.Serializable]
 public class Niveles : MonoBehaviour {
-public Niveles (){}
 	public virtual void Start () {
 	}
 	

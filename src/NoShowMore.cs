@@ -6,15 +6,9 @@ using UnityEngine;
 [System.Serializable]
 public class NoShowMore : MonoBehaviour {
 
-	public NoShowMore() {
-	}
-
 	public virtual void Start () {
 	}
 
 	public virtual void Update () {
-	}
-	
-	public virtual void Main () {
 	}
 }

@@ -3,8 +3,6 @@ using UnityEngine.UI;
 
 [System.Serializable]
 public class Nombre : MonoBehaviour {
-	public Nombre() {
-	}
 	
 	public virtual void Start () {
 		
@@ -18,7 +16,4 @@ public class Nombre : MonoBehaviour {
 	}
 
 	public UnityEngine.UI.Text nameDisplay;
-	
-	public virtual void Main () {
-	}
 }

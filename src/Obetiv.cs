@@ -3,7 +3,6 @@ using UnityEngine.UI;
 
 [System.Serializable]
 public class Obetiv : MonoBehaviour {
-public Obetiv (){}
 	public virtual void Start () {
 	}
 	

@@ -50,7 +50,4 @@ public class PuntoCPlayer:MonoBehaviour
 	{
 		
 	}
-	public virtual void Main()
-	{
-	}
 }

@@ -4,13 +4,8 @@ using UnityEngine.UI;
 
 [Serializable]
 public class TIMER : MonoBehaviour {
-    public TIMER() {
-    }
     /// <summary>
     /// Resets timeScale so scenes never inherit an earlier pause or slow motion.
     /// </summary>
     public void Start() => Time.timeScale = 1;
-
-    public void Main() {
-    }
 }

@@ -14,7 +14,4 @@ public class Tempo:MonoBehaviour
 	public virtual void Update()
 	{
 	}
-	public virtual void Main()
-	{
-	}
 }

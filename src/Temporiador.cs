@@ -16,7 +16,4 @@ public class Temporiador:MonoBehaviour
 	public virtual void Update()
 	{
 	}
-	public virtual void Main()
-	{
-	}
 }

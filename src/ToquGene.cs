@@ -485,8 +485,4 @@ public class ToquGene : MonoBehaviour
 			Bola();
 		}
 	}
-			
-    public virtual void Main()
-    {
-    }
 }

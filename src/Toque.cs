@@ -524,8 +524,4 @@ public class Toque : MonoBehaviour
 	{
 		BOLA.transform.position= CENTROUrban.transform.position;
 	}
-			
-    public virtual void Main()
-    {
-    }
 }

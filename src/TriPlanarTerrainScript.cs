@@ -102,7 +102,4 @@ public class TriPlanarTerrainScript : MonoBehaviour {
 		txt.Compress(false);
 		return txt;
 	}
-
-	public virtual void Main () {
-	}
 }

@@ -111,8 +111,4 @@ public class Tutorial : MonoBehaviour
 		Time.timeScale=0;
 		tutos[9].SetActive(true);
 	}
-	
-    public virtual void Main()
-    {
-    }
 }

@@ -13,8 +13,4 @@ public class Unitss : MonoBehaviour
 	public virtual void Start()
 	{
 	}
-	
-    public virtual void Main()
-    {
-    }
 }

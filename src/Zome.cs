@@ -16,8 +16,4 @@ public class Zome : MonoBehaviour
     public virtual void Update()
     {
     }
-
-    public virtual void Main()
-    {
-    }
 }

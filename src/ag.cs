@@ -2,8 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class ag : MonoBehaviour {
-	public ag() {
-	}
 	public virtual void Start() {
 		Cursor.visible = false;
 	}
@@ -17,8 +15,5 @@ public class ag : MonoBehaviour {
 			Screen.lockCursor = true;
 			Cursor.visible = false;
 		}
-	}
-	
-	public virtual void Main () {
 	}
 }

@@ -4,11 +4,6 @@ using UnityEngine;
 [Serializable]
 public class ea : MonoBehaviour
 {
-    public ea()
-    {
-
-    }
-
     public void RND()
     {
         // Integer Range excludes its maximum, so scores run from 0 to 1221.

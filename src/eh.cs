@@ -13,7 +13,4 @@ public class eh:MonoBehaviour
 	public virtual void Update()
 	{
 	}
-	public virtual void Main()
-	{
-	}
 }

@@ -17,7 +17,4 @@ public class player_collider : MonoBehaviour {
 			hit.collider.attachedRigidbody.velocity = new Vector3(hit.moveDirection.x, 0, hit.moveDirection.z) * pushPower;
 		}
 	}
-	
-	public virtual void Main () {
-	}
 }

@@ -7,7 +7,4 @@ public class ranload2:MonoBehaviour
 		// Loads the ranking scene "1".
 		Application.LoadLevel("1");
 	}
-	public virtual void Main()
-	{
-	}
 }

@@ -28,7 +28,4 @@ public class rotater : MonoBehaviour {
 			transform.RotateAround(transform.position, Vector3.right, Input.GetAxis ("Vertical") * ySpeed * Time.deltaTime);
 		}
 	}
-	
-	public virtual void Main () {
-	}
 }

@@ -17,8 +17,4 @@ public class x2 : MonoBehaviour
     public virtual void Update()
     {
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -18,8 +18,4 @@ public class zoom : MonoBehaviour
     public virtual void Update()
     {
     }
-
-    public virtual void Main()
-    {
-    }
 }
