@@ -15,7 +15,7 @@ public class FLAG : MonoBehaviour {
     /// </summary>
     public virtual void Update()
     {
-        ((Image)((Graphic)GetComponent(typeof(Image)))).sprite = Flags[INICIO.FLAG];
+        ((Image)GetComponent(typeof(Image))).sprite = Flags[INICIO.FLAG];
     }
     /// <summary>
     /// SelectON and SelectOFF only toggle a; they do not change the stored flag.

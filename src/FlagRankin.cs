@@ -9,8 +9,8 @@ public class FlagRankin : MonoBehaviour {
     {
         int none = 999;
         // 999 marks no flag; any lower value must be a valid Flags index.
-        if (INICIO.FLAGRanking < none) ((Image)((Graphic)GetComponent(typeof(Image)))).sprite = Flags[INICIO.FLAGRanking];
+        if (INICIO.FLAGRanking < none) ((Image)GetComponent(typeof(Image))).sprite = Flags[INICIO.FLAGRanking];
         // The row showing the local player's name uses INICIO.FLAG, replacing the ranking flag.
-        if (null != TITUL && ((Text)((Graphic)TITUL.GetComponent(typeof(UnityEngine.UI.Text)))).text == INICIO.MiPlayerON) ((Image)((Graphic)GetComponent(typeof(Image)))).sprite = Flags[INICIO.FLAG];
+        if (null != TITUL && ((Text)TITUL.GetComponent(typeof(Text))).text == INICIO.MiPlayerON) ((Image)GetComponent(typeof(Image))).sprite = Flags[INICIO.FLAG];
     }
 }
